@@ -30,6 +30,7 @@ public sealed class FileController
 	public void SetFileName(string val)
 	{
 		currPath = val;
+		MainForm.SetCurrentFilePath(val);
 	}
 	
 	public string SanitizeName(string str)

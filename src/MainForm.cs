@@ -211,10 +211,10 @@ public sealed class MainForm : Form
     private void ShowNotes()
     {
         // Notes equal to this string count as having no notes, and no window is shown.
-        if (GetWorkspace().GetDocument().Notes == StringTable.GetString(613439291))
+        if (GetWorkspace().GetDocument().Title == StringTable.GetString(613439291))
             return;
 
-        using (OutputForm outputForm = new OutputForm(GetWorkspace().GetDocument().Notes))
+        using (OutputForm outputForm = new OutputForm(GetWorkspace().GetDocument().Title))
         {
             outputForm.ShowDialog();
 
@@ -239,7 +239,7 @@ public sealed class MainForm : Form
             return;
         }
 
-        var records = GetWorkspace().GetDocument().GetRecords();
+        var records = GetWorkspace().GetDocument().GetItems();
         box.Clear();
         box.Text = records[index].GetRegion() + StringTable.GetString(613436458);
         box.Text += records[index].GetFirstName();
@@ -255,7 +255,7 @@ public sealed class MainForm : Form
 
     private void GetAutoCompleteText()
     {
-        foreach (ValueRecord item in GetWorkspace().GetDocument().GetRecords())
+        foreach (ValueRecord item in GetWorkspace().GetDocument().GetItems())
         {
             // If the item isn't in the box add it
             string itemCity = item.GetCity();
@@ -463,7 +463,7 @@ public sealed class MainForm : Form
         // The title is built from the file name, with an extra marker when the document has
         // unsaved changes.
         Text = StringTable.GetString(613436879) + GetWorkspace().GetFileName() + StringTable.GetString(613435967);
-        if (GetWorkspace().GetDocument().IsModified())
+        if (GetWorkspace().GetDocument().IsDirty())
             Text += StringTable.GetString(613435959);
 
         UpdateEnableList();
@@ -474,7 +474,7 @@ public sealed class MainForm : Form
     /// </summary>
     private void UpdateEnableList()
     {
-        var records = GetWorkspace().GetDocument().GetRecords();
+        var records = GetWorkspace().GetDocument().GetItems();
         recordCountLabel.Text = string.Concat(StringTable.GetString(613435950), records.Count, StringTable.GetString(613435915));
         // Searching is disabled when there are no records.
         buttonSearchAll.Enabled = records.Count >= 1;
@@ -483,7 +483,7 @@ public sealed class MainForm : Form
 
     protected override void OnFormClosing(FormClosingEventArgs e)
     {
-        if (GetWorkspace().GetDocument().IsModified())
+        if (GetWorkspace().GetDocument().IsDirty())
         {
             DialogResult saveQuery = MessageBox.Show(StringTable.GetString(613436029), StringTable.GetString(613436065), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             // Only a Yes answer saves; the close goes ahead either way.
@@ -594,7 +594,7 @@ public sealed class MainForm : Form
     /// </summary>
     private void buttonSearchAll_Click(object sender, EventArgs e)
     {
-        var records = GetWorkspace().GetDocument().GetRecords();
+        var records = GetWorkspace().GetDocument().GetItems();
         listViewSearch.Items.Clear();
         ShowProgress(StringTable.GetString(613436345), 0, records.Count);
 
@@ -657,7 +657,7 @@ public sealed class MainForm : Form
         }
 
         int result = GetWorkspace().FindInDocument(country, street);
-        string resultString = StringTable.GetString(613436359) + GetWorkspace().GetDocument().GetRecords()[result].GetRegion() + StringTable.GetString(613435410);
+        string resultString = StringTable.GetString(613436359) + GetWorkspace().GetDocument().GetItems()[result].GetRegion() + StringTable.GetString(613435410);
         DialogResult queryUser = MessageBox.Show(resultString, StringTable.GetString(613435517), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
         if (queryUser == DialogResult.Yes)
@@ -689,7 +689,7 @@ public sealed class MainForm : Form
 
         struckFile.WriteLine(string.Concat(StringTable.GetString(613435590), DateTime.Now.ToLongDateString(), StringTable.GetString(613435678), DateTime.Now.ToLongTimeString(), StringTable.GetString(613435659)));
 
-        var records = GetWorkspace().GetDocument().GetRecords();
+        var records = GetWorkspace().GetDocument().GetItems();
         for (int index = 0; index < listViewEdit.Items.Count; index++)
         {
             string country = listViewEdit.Items[index].SubItems[compareCountryColumn.DisplayIndex].Text;
@@ -783,7 +783,7 @@ public sealed class MainForm : Form
             string country = listViewSeries.SelectedItems[0].SubItems[recordsCountryColumn.Index].Text;
             string street = listViewSeries.SelectedItems[0].SubItems[recordsStreetColumn.Index].Text;
             int result = GetWorkspace().FindInDocument(country, street);
-            var records = GetWorkspace().GetDocument().GetRecords();
+            var records = GetWorkspace().GetDocument().GetItems();
             string resultString = StringTable.GetString(613434915) + records[result].GetRegion() + StringTable.GetString(613435003);
             DialogResult queryUser = MessageBox.Show(resultString, StringTable.GetString(613434995), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
@@ -794,7 +794,7 @@ public sealed class MainForm : Form
             int selectedIndex = listViewSeries.SelectedItems[0].Index;
             listViewSeries.Items.RemoveAt(selectedIndex);
             records.RemoveAt(result);
-            GetWorkspace().GetDocument().SetModified(true);
+            GetWorkspace().GetDocument().SetDirty(true);
             UpdateEnableList();
         }
 
@@ -831,7 +831,7 @@ public sealed class MainForm : Form
         labelEditAdd.Text = StringTable.GetString(613435064);
         butEditAdd.Text = StringTable.GetString(613435044);
 
-        ValueRecord record = GetWorkspace().GetDocument().GetRecords()[m_ListViewClickedIndex];
+        ValueRecord record = GetWorkspace().GetDocument().GetItems()[m_ListViewClickedIndex];
         comboPostalCode.Text = record.GetPostalCode();
         comboNickname.Text = record.GetNickname();
         descriptionBox.Text = record.GetFirstName();
@@ -935,7 +935,7 @@ public sealed class MainForm : Form
 
     private void exportFirstMenuItem_Click(object sender, EventArgs e)
     {
-        if (GetWorkspace().GetDocument().GetRecords().Count == 0)
+        if (GetWorkspace().GetDocument().GetItems().Count == 0)
         {
             MessageBox.Show(StringTable.GetString(613435017), StringTable.GetString(613435075), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
@@ -949,7 +949,7 @@ public sealed class MainForm : Form
 
     private void exportSecondMenuItem_Click(object sender, EventArgs e)
     {
-        if (GetWorkspace().GetDocument().GetRecords().Count == 0)
+        if (GetWorkspace().GetDocument().GetItems().Count == 0)
         {
             MessageBox.Show(StringTable.GetString(613435017), StringTable.GetString(613435075), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
@@ -967,7 +967,7 @@ public sealed class MainForm : Form
     private void exportTextMenuItem_Click(object sender, EventArgs e)
     {
         string fileLocation = GetWorkspace().GetFileName() + StringTable.GetString(613435178);
-        var records = GetWorkspace().GetDocument().GetRecords();
+        var records = GetWorkspace().GetDocument().GetItems();
         if (records.Count == 0)
         {
             MessageBox.Show(StringTable.GetString(613435017), StringTable.GetString(613435075), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -1022,11 +1022,11 @@ public sealed class MainForm : Form
         if (queryUser != DialogResult.Yes) return;
 
         // If the file should be saved, save it
-        if (GetWorkspace().GetDocument().IsModified()
+        if (GetWorkspace().GetDocument().IsDirty()
             && MessageBox.Show(StringTable.GetString(613434603), StringTable.GetString(613434670), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             GetWorkspace().Save(false);
 
-        GetWorkspace().GetDocument().GetRecords().Clear();
+        GetWorkspace().GetDocument().GetItems().Clear();
         listViewSeries.Items.Clear();
         listViewSearch.Items.Clear();
 
@@ -1043,7 +1043,7 @@ public sealed class MainForm : Form
 
     private void openFile_Click(object sender, EventArgs e)
     {
-        if (GetWorkspace().GetDocument().IsModified()
+        if (GetWorkspace().GetDocument().IsDirty()
             && MessageBox.Show(StringTable.GetString(613434603), StringTable.GetString(613434670), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             GetWorkspace().Save(false);
 
@@ -1060,7 +1060,7 @@ public sealed class MainForm : Form
         listViewSeries.Sorting = SortOrder.Ascending;
         listViewSeries.ListViewItemSorter = GetRecordsSorter();
         // The modified flag is cleared even when the open prompt is cancelled.
-        GetWorkspace().GetDocument().SetModified(false);
+        GetWorkspace().GetDocument().SetDirty(false);
         tabControl.SelectedTab = recordsTabPage;
         listViewSearch.Items.Clear();
         textSearch.Text = string.Empty;
@@ -1139,7 +1139,7 @@ public sealed class MainForm : Form
         toEditEdit.SetLastName(GetWorkspace().GetDocument().Truncate(toEditEdit.GetFirstName(), Settings.Default.Default_Desc_Length));
 
         // An edited record replaces the old one
-        var records = GetWorkspace().GetDocument().GetRecords();
+        var records = GetWorkspace().GetDocument().GetItems();
         // An edited record is removed at its document index and then appended, so after an edit it
         // moves to the end of the record list.
         if (!m_AddingNew)
@@ -1179,7 +1179,7 @@ public sealed class MainForm : Form
         comboPostalCode.Text = string.Empty;
         GetAutoCompleteText();
         UpdateEnableList();
-        GetWorkspace().GetDocument().SetModified(true);
+        GetWorkspace().GetDocument().SetDirty(true);
         textRegion.Focus();
 
         listViewSeries.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
@@ -1304,7 +1304,7 @@ public sealed class MainForm : Form
 
     private void saveAsMenuItem_Click(object sender, EventArgs e)
     {
-        GetWorkspace().GetDocument().SetModified(true);
+        GetWorkspace().GetDocument().SetDirty(true);
         GetWorkspace().Save(true);
     }
 
@@ -1442,7 +1442,7 @@ public sealed class MainForm : Form
     /// </summary>
     private void butGraphApply_Click(object sender, EventArgs e)
     {
-        var records = GetWorkspace().GetDocument().GetRecords();
+        var records = GetWorkspace().GetDocument().GetItems();
         if (records.Count == 0)
         {
             numberShows.Text = StringTable.GetString(613434077);
@@ -1583,7 +1583,7 @@ public sealed class MainForm : Form
                 return;
 
             toolRefreshButton.PerformClick();
-            GetWorkspace().GetDocument().SetModified(true);
+            GetWorkspace().GetDocument().SetDirty(true);
         }
     }
 
@@ -1608,14 +1608,14 @@ public sealed class MainForm : Form
     /// </summary>
     private void editNotesMenuItem_Click(object sender, EventArgs e)
     {
-        using (TextEditorForm editor = new TextEditorForm(GetWorkspace().GetDocument().Notes))
+        using (TextEditorForm editor = new TextEditorForm(GetWorkspace().GetDocument().Title))
         {
             editor.SetTitle(StringTable.GetString(613441096));
             editor.ShowDialog();
-            GetWorkspace().GetDocument().Notes = editor.GetText();
+            GetWorkspace().GetDocument().Title = editor.GetText();
             // The suffix is appended every time the notes are edited.
-            GetWorkspace().GetDocument().Notes += GetFileSuffix();
-            GetWorkspace().GetDocument().SetModified(true);
+            GetWorkspace().GetDocument().Title += GetFileSuffix();
+            GetWorkspace().GetDocument().SetDirty(true);
         }
     }
 
@@ -1687,7 +1687,7 @@ public sealed class MainForm : Form
             listViewSeries.Sorting = SortOrder.Ascending;
             listViewSeries.ListViewItemSorter = GetRecordsSorter();
             // A freshly opened file starts out unmodified.
-            GetWorkspace().GetDocument().SetModified(false);
+            GetWorkspace().GetDocument().SetDirty(false);
         }
 
         statusLabel.Text = StringTable.GetString(613434317);
