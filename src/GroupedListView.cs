@@ -8,6 +8,7 @@ using System.Windows.Forms;
 /// </summary>
 public sealed class GroupedListView : ListView
 {
+	// The label lies over the list as a sibling: Mono's list covers its own children.
 	private Control emptyLabel = new Control();
 	private string labelText = string.Empty;
 	private Image groupIcon;
@@ -17,7 +18,6 @@ public sealed class GroupedListView : ListView
 	{
 		emptyLabel.Visible = false;
 		emptyLabel.Paint += PaintEmptyLabel;
-		Controls.Add(emptyLabel);
 		// Items can change without any event, so the label is brought up to date whenever the
 		// program is idle.
 		Application.Idle += UpdateEmptyLabel;
@@ -48,18 +48,22 @@ public sealed class GroupedListView : ListView
 		emptyLabel.Invalidate();
 	}
 
+	protected override void OnParentChanged(EventArgs e)
+	{
+		base.OnParentChanged(e);
+		if (Parent != null)
+			Parent.Controls.Add(emptyLabel);
+	}
+
 	private void UpdateEmptyLabel(object sender, EventArgs e)
 	{
-		bool visible = showLabel && Items.Count == 0;
-		if (emptyLabel.Visible == visible)
-			return;
-
+		bool visible = showLabel && Visible && Items.Count == 0;
 		if (visible)
 		{
 			int iconWidth = groupIcon == null ? 0 : groupIcon.Width + 4;
 			Size textSize = TextRenderer.MeasureText(labelText, Font);
 			int top = View == View.Details && HeaderStyle != ColumnHeaderStyle.None ? Font.Height + 12 : 8;
-			emptyLabel.Bounds = new Rectangle(8, top, iconWidth + textSize.Width, Math.Max(textSize.Height, groupIcon == null ? 0 : groupIcon.Height));
+			emptyLabel.Bounds = new Rectangle(Left + 8, Top + top, iconWidth + textSize.Width, Math.Max(textSize.Height, groupIcon == null ? 0 : groupIcon.Height));
 			emptyLabel.BackColor = BackColor;
 			emptyLabel.BringToFront();
 		}
@@ -80,7 +84,10 @@ public sealed class GroupedListView : ListView
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing)
+		{
 			Application.Idle -= UpdateEmptyLabel;
+			emptyLabel.Dispose();
+		}
 		base.Dispose(disposing);
 	}
 }

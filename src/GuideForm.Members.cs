@@ -334,6 +334,8 @@ public sealed partial class GuideForm : Form {
 
   public GuideForm() {
     InitializeComponent();
+    // F1 reaches HandleF1Key whichever control has the focus.
+    this.KeyPreview = true;
   }
 
   /// <param name="showHome">Whether the home page is shown at once.</param>

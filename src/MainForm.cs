@@ -1162,7 +1162,7 @@ public sealed class MainForm : Form
         {
             richTextEditAdd.Text = richTextEditAdd.Text + StringTable.GetString(613433915) + textRegion.Text + StringTable.GetString(613433903);
 
-            recordCountLabel.Text = StringTable.GetString(613436040);
+            labelEditAdd.Text = StringTable.GetString(613436040);
             butEditAdd.Text = StringTable.GetString(613436147);
             EditPanel();
 
@@ -1706,6 +1706,11 @@ public sealed class MainForm : Form
     private void websiteMenuItem_Click(object sender, EventArgs e)
     {
         browserProcess = Process.Start(StringTable.GetString(613433714));
+    }
+
+    private void exitMenuItem_Click(object sender, EventArgs e)
+    {
+        Close();
     }
 
     #endregion
@@ -2869,6 +2874,7 @@ public sealed class MainForm : Form
         exitMenuItem.Name = StringTable.GetString(613446833);
         exitMenuItem.Size = new Size(171, 22);
         exitMenuItem.Text = StringTable.GetString(613446813);
+        exitMenuItem.Click += exitMenuItem_Click;
         //
         // recordsMenuItem
         //
