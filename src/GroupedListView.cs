@@ -55,19 +55,40 @@ public sealed class GroupedListView : ListView
 			Parent.Controls.Add(emptyLabel);
 	}
 
+	protected override void OnLocationChanged(EventArgs e)
+	{
+		base.OnLocationChanged(e);
+		PlaceEmptyLabel();
+	}
+
+	/// <summary>
+	/// Shows the label while the list is empty and hides it otherwise; runs on every idle, so it
+	/// does nothing unless that changes.
+	/// </summary>
 	private void UpdateEmptyLabel(object sender, EventArgs e)
 	{
 		bool visible = showLabel && Visible && Items.Count == 0;
+		if (emptyLabel.Visible == visible)
+			return;
+
 		if (visible)
 		{
-			int iconWidth = groupIcon == null ? 0 : groupIcon.Width + 4;
-			Size textSize = TextRenderer.MeasureText(labelText, Font);
-			int top = View == View.Details && HeaderStyle != ColumnHeaderStyle.None ? Font.Height + 12 : 8;
-			emptyLabel.Bounds = new Rectangle(Left + 8, Top + top, iconWidth + textSize.Width, Math.Max(textSize.Height, groupIcon == null ? 0 : groupIcon.Height));
-			emptyLabel.BackColor = BackColor;
+			PlaceEmptyLabel();
 			emptyLabel.BringToFront();
 		}
 		emptyLabel.Visible = visible;
+	}
+
+	/// <summary>
+	/// Puts the label over the top left of the list, below the column header when it shows.
+	/// </summary>
+	private void PlaceEmptyLabel()
+	{
+		int iconWidth = groupIcon == null ? 0 : groupIcon.Width + 4;
+		Size textSize = TextRenderer.MeasureText(labelText, Font);
+		int top = View == View.Details && HeaderStyle != ColumnHeaderStyle.None ? Font.Height + 12 : 8;
+		emptyLabel.Bounds = new Rectangle(Left + 8, Top + top, iconWidth + textSize.Width, Math.Max(textSize.Height, groupIcon == null ? 0 : groupIcon.Height));
+		emptyLabel.BackColor = BackColor;
 	}
 
 	private void PaintEmptyLabel(object sender, PaintEventArgs e)
