@@ -42,7 +42,7 @@ public sealed class AboutForm : Form
 		this.legalText.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(232)))), ((int)(((byte)(183)))));
 		this.legalText.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 		this.legalText.Dock = System.Windows.Forms.DockStyle.Top;
-		this.legalText.Font = new System.Drawing.Font("Segoe UI, 9.75pt", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.legalText.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.legalText.Location = new System.Drawing.Point(0, 156);
 		this.legalText.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 		this.legalText.Name = "legalText";
@@ -67,7 +67,7 @@ public sealed class AboutForm : Form
 		// statusLabel
 		// 
 		this.statusLabel.Dock = System.Windows.Forms.DockStyle.Bottom;
-		this.statusLabel.Font = new System.Drawing.Font("Segoe UI, 9.75pt", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.statusLabel.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.statusLabel.Location = new System.Drawing.Point(0, 337);
 		this.statusLabel.Name = "legalPath";
 		this.statusLabel.Size = new System.Drawing.Size(542, 21);
@@ -83,8 +83,9 @@ public sealed class AboutForm : Form
 		this.Controls.Add(this.statusLabel);
 		this.Controls.Add(this.legalText);
 		this.Controls.Add(this.legalPictureBox);
-		this.Font = new System.Drawing.Font("Segoe UI, 9.75pt", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+		this.KeyPreview = true;
 		this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 		this.MaximizeBox = false;
 		this.MinimizeBox = false;
@@ -124,8 +125,9 @@ public sealed class AboutForm : Form
 	{
 		// Size and location come from saved settings, so a first run relies on whatever defaults
 		// those settings hold.
-		this.Height = global::Vanilla.Properties.Settings.Default.About_Height;
-		this.Width = global::Vanilla.Properties.Settings.Default.About_Width;
+		this.Size = new System.Drawing.Size(
+			global::Vanilla.Properties.Settings.Default.About_Width,
+			global::Vanilla.Properties.Settings.Default.About_Height);
 		this.Location = new System.Drawing.Point(
 			global::Vanilla.Properties.Settings.Default.About_X,
 			global::Vanilla.Properties.Settings.Default.About_Y);

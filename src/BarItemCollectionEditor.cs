@@ -15,7 +15,7 @@ public sealed class BarItemCollectionEditor : System.ComponentModel.Design.Colle
 		// treated as a BarChartControl.
 		object returnObj = base.EditValue(context, provider, value);
 		
-		((BarChartControl)(Context.Instance)).LayoutBars();
+		((BarChartControl)(context.Instance)).LayoutBars();
 		
 		return returnObj;
 	}

@@ -73,6 +73,7 @@ public sealed class ClassRegistryKey
 			RegistryKey test_key = base_key.OpenSubKey(this.itsBaseKey);
 			if (test_key == null)
 				return false;
+			test_key.Close();
 		}
 		catch (Exception ex)
 		{
@@ -285,14 +286,15 @@ public sealed class ClassRegistryKey
 	
 		// Shell verbs are stored as subkeys of OpenWithProgids below the base key; with none
 		// present an empty array is returned.
-		RegistryKey sub_key = root_key.OpenSubKey(key.itsBaseKey);
-		sub_key = sub_key.OpenSubKey("OpenWithProgids");
-
+		RegistryKey base_key = root_key.OpenSubKey(key.itsBaseKey);
+		RegistryKey sub_key = base_key.OpenSubKey("OpenWithProgids");
+		base_key.Close();
 
 		if (sub_key == null)
 			return new string[0];
 		
-		return sub_key.GetSubKeyNames();
+		using (sub_key)
+			return sub_key.GetSubKeyNames();
 	}
 
 	protected void WriteSubKeys(ClassRegistryKey key, string[] subKeys)
@@ -407,9 +409,7 @@ public sealed class ClassRegistryKey
 		if (value == Guid.Empty)
 			return;
 
-		// The path embeds the currently stored id, so the write location depends on the handler
-		// already present.
-		registrar.WriteRegistryValue(key.itsBaseKey + StringTable.GetString(613424942) + GetClassId(), string.Empty, value);
+		registrar.WriteRegistryValue(key.itsBaseKey + StringTable.GetString(613424942), string.Empty, value);
 
 		ShellNotifier.NotifyShellAssociationsChanged();
 	}
@@ -473,7 +473,7 @@ public sealed class ClassRegistryKey
 			key.RemoveKey();
 
 		RegistryKey root_key = Microsoft.Win32.Registry.ClassesRoot;
-		root_key.CreateSubKey(key.itsBaseKey);
+		root_key.CreateSubKey(key.itsBaseKey).Close();
 	}
 	
 	protected void DeleteKey(ClassRegistryKey key)

@@ -108,7 +108,7 @@ public sealed class ExportForm : Form
 		this.ClientSize = new System.Drawing.Size(640, 420);
 		this.Controls.Add(this.reportText);
 		this.Controls.Add(this.saveButton);
-		this.Font = new System.Drawing.Font("Segoe UI, 9.75pt", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.MinimizeBox = false;
 		this.Name = "ExportForm";
 		this.ShowIcon = false;

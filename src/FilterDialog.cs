@@ -113,7 +113,7 @@ public sealed class FilterDialog : Form
 		this.Controls.Add(this.filterText);
 		this.Controls.Add(this.applyButton);
 		this.Controls.Add(this.cancelButton);
-		this.Font = new System.Drawing.Font("Segoe UI, 9.75pt", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 		this.MaximizeBox = false;
 		this.MinimizeBox = false;

@@ -64,7 +64,7 @@ public sealed class OutputForm : Form
 		this.ClientSize = new System.Drawing.Size(542, 358);
 		this.Controls.Add(this.notesText);
 		this.Controls.Add(this.editButton);
-		this.Font = new System.Drawing.Font("Segoe UI, 9.75pt", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.MinimizeBox = false;
 		this.Name = "OutputForm";
 		this.ShowIcon = false;

@@ -83,7 +83,7 @@ public sealed class TextEditorForm : Form
 		this.ClientSize = new System.Drawing.Size(542, 358);
 		this.Controls.Add(this.editorText);
 		this.Controls.Add(this.okButton);
-		this.Font = new System.Drawing.Font("Segoe UI, 9.75pt", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.MinimizeBox = false;
 		this.Name = "TextEditorForm";
 		this.ShowIcon = false;
