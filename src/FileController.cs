@@ -36,9 +36,8 @@ public sealed class FileController
 	public string SanitizeName(string str)
 	{
 		str = str.Replace("*", "");
-		str = str.Replace("&", "");
-		// Single ampersands are already stripped by then, so this replacement never matches.
-		str = str.Replace("&&", "&");
+		// A single ampersand is dropped and a doubled one becomes one literal ampersand.
+		str = System.Text.RegularExpressions.Regex.Replace(str, "&(&?)", "$1");
 		return str;
 	}
 	
@@ -59,11 +58,10 @@ public sealed class FileController
 		
 		if (dialog.ShowDialog() == DialogResult.OK)
 		{
-			SetFileName(dialog.FileName);
-			
-			// The chosen path is kept even if loading fails.
-			if (GetDocument().Load(GetFileName()))
+			// The chosen path is kept only when loading succeeds.
+			if (GetDocument().Load(dialog.FileName))
 			{
+				SetFileName(dialog.FileName);
 				GetDocument().SetDirty(false);
 				return true;
 			}
@@ -82,6 +80,7 @@ public sealed class FileController
 	{
 		if (GetDocument().Load(path))
 		{
+			SetFileName(path);
 			GetDocument().SetDirty(false);
 			return true;
 		}

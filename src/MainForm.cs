@@ -503,8 +503,9 @@ public sealed class MainForm : Form
     private void CheckForUpdates()
     {
         // This method runs on the background thread started in MainForm_Load, and it writes to
-        // detailBox from there. The cross-thread check is turned off for that work and turned back
-        // on at the end.
+        // detailBox through the box's own thread while the box still has its window. The
+        // cross-thread check is turned off for that work and turned back on at the end, or when
+        // the check fails.
         Control.CheckForIllegalCrossThreadCalls = false;
         string latestVersion;
         string downloadUrl;
@@ -524,7 +525,9 @@ public sealed class MainForm : Form
         }
         catch (Exception ex)
         {
-            detailBox.Text = detailBox.Text + StringTable.GetString(613433464) + ex.Message;
+            if (detailBox.IsHandleCreated)
+                detailBox.Invoke((MethodInvoker)delegate { detailBox.Text = detailBox.Text + StringTable.GetString(613433464) + ex.Message; });
+            Control.CheckForIllegalCrossThreadCalls = true;
             return;
         }
 
@@ -547,7 +550,8 @@ public sealed class MainForm : Form
         }
         else
         {
-            detailBox.Text += StringTable.GetString(613433655);
+            if (detailBox.IsHandleCreated)
+                detailBox.Invoke((MethodInvoker)delegate { detailBox.Text += StringTable.GetString(613433655); });
         }
 
         Control.CheckForIllegalCrossThreadCalls = true;
@@ -657,7 +661,8 @@ public sealed class MainForm : Form
         }
 
         int result = GetWorkspace().FindInDocument(country, street);
-        string resultString = StringTable.GetString(613436359) + GetWorkspace().GetDocument().GetItems()[result].GetRegion() + StringTable.GetString(613435410);
+        // An entry whose record is no longer in the document is named by its own country text.
+        string resultString = StringTable.GetString(613436359) + (result == -1 ? country : GetWorkspace().GetDocument().GetItems()[result].GetRegion()) + StringTable.GetString(613435410);
         DialogResult queryUser = MessageBox.Show(resultString, StringTable.GetString(613435517), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
         if (queryUser == DialogResult.Yes)
@@ -700,7 +705,7 @@ public sealed class MainForm : Form
                 StringTable.GetString(613435650),
                 listViewEdit.Items[index].SubItems[comparePostalCodeColumn.DisplayIndex].Text,
                 StringTable.GetString(613435773),
-                records[result].GetRegion(),
+                result == -1 ? country : records[result].GetRegion(),
                 StringTable.GetString(613435759),
                 listViewEdit.Items[index].SubItems[compareStreetColumn.DisplayIndex].Text,
                 StringTable.GetString(613435738)));
@@ -824,6 +829,8 @@ public sealed class MainForm : Form
         }
         catch (ArgumentOutOfRangeException)
         {
+            // With no record selected the panel is closed again.
+            EditPanel();
             return;
         }
 
@@ -1030,11 +1037,11 @@ public sealed class MainForm : Form
         listViewSeries.Items.Clear();
         listViewSearch.Items.Clear();
 
-        ResetView();
         // If the chart had been built, it is reset so that it does not show tallies from the
-        // cleared records.
+        // cleared records. This is checked before ResetView, which turns chart editing off.
         if (RefreshEditingState())
             OpenDir();
+        ResetView();
         tabControl.SelectedTab = recordsTabPage;
 
         listViewSearch.Items.Clear();
@@ -1055,12 +1062,12 @@ public sealed class MainForm : Form
         {
             AttachRecordsView(listViewSeries);
             ShowNotes();
+            // The modified flag is cleared only when a file was opened.
+            GetWorkspace().GetDocument().SetDirty(false);
         }
 
         listViewSeries.Sorting = SortOrder.Ascending;
         listViewSeries.ListViewItemSorter = GetRecordsSorter();
-        // The modified flag is cleared even when the open prompt is cancelled.
-        GetWorkspace().GetDocument().SetDirty(false);
         tabControl.SelectedTab = recordsTabPage;
         listViewSearch.Items.Clear();
         textSearch.Text = string.Empty;
@@ -1118,15 +1125,6 @@ public sealed class MainForm : Form
             return;
         }
 
-        // These values are written over by the field assignments below, so the stored fields come
-        // from the edit controls.
-        toEditEdit.SetFirstName(GetWorkspace().SanitizeName(toEditEdit.GetFirstName()));
-        toEditEdit.SetCity(GetWorkspace().SanitizeName(toEditEdit.GetCity()));
-        toEditEdit.SetRegion(GetWorkspace().SanitizeName(toEditEdit.GetRegion()));
-        toEditEdit.SetStreet(GetWorkspace().SanitizeName(toEditEdit.GetStreet()));
-        toEditEdit.SetPostalCode(GetWorkspace().SanitizeName(toEditEdit.GetPostalCode()));
-        toEditEdit.SetNickname(GetWorkspace().SanitizeName(toEditEdit.GetNickname()));
-
         toEditEdit.SetFirstName(descriptionBox.Text);
         toEditEdit.SetCity(comboCity.Text);
         toEditEdit.SetRegion(textRegion.Text);
@@ -1134,6 +1132,14 @@ public sealed class MainForm : Form
         toEditEdit.SetStreet(textStreet.Text);
         toEditEdit.SetPostalCode(comboPostalCode.Text);
         toEditEdit.SetNickname(comboNickname.Text);
+
+        // The values taken from the edit controls are sanitized before they are stored.
+        toEditEdit.SetFirstName(GetWorkspace().SanitizeName(toEditEdit.GetFirstName()));
+        toEditEdit.SetCity(GetWorkspace().SanitizeName(toEditEdit.GetCity()));
+        toEditEdit.SetRegion(GetWorkspace().SanitizeName(toEditEdit.GetRegion()));
+        toEditEdit.SetStreet(GetWorkspace().SanitizeName(toEditEdit.GetStreet()));
+        toEditEdit.SetPostalCode(GetWorkspace().SanitizeName(toEditEdit.GetPostalCode()));
+        toEditEdit.SetNickname(GetWorkspace().SanitizeName(toEditEdit.GetNickname()));
         // Truncate fields that are long
         toEditEdit.SetCountry(GetWorkspace().GetDocument().Truncate(toEditEdit.GetRegion(), Settings.Default.Default_Name_Length));
         toEditEdit.SetLastName(GetWorkspace().GetDocument().Truncate(toEditEdit.GetFirstName(), Settings.Default.Default_Desc_Length));
@@ -1472,6 +1478,17 @@ public sealed class MainForm : Form
         // Chart controls are enabled only once the tallies exist.
         SetEditingEnabled(true);
         numberShows.Text = StringTable.GetString(613434209);
+
+        // A chart already shown is drawn again from the new tallies, which its radio button's
+        // handler sorts and fits the size selector to.
+        if (rBut_Names.Checked)
+            rBut_Names_CheckedChanged(sender, e);
+        else if (rBut_Eps.Checked)
+            rBut_Eps_CheckedChanged(sender, e);
+        else if (rBut_Seasons.Checked)
+            rBut_Seasons_CheckedChanged(sender, e);
+        else if (rBut_Ratings.Checked)
+            rBut_Ratings_CheckedChanged(sender, e);
     }
 
     /// <summary>
@@ -1613,8 +1630,9 @@ public sealed class MainForm : Form
             editor.SetTitle(StringTable.GetString(613441096));
             editor.ShowDialog();
             GetWorkspace().GetDocument().Title = editor.GetText();
-            // The suffix is appended every time the notes are edited.
-            GetWorkspace().GetDocument().Title += GetFileSuffix();
+            // The suffix is appended once; notes that already end with it keep it as it is.
+            if (!GetWorkspace().GetDocument().Title.EndsWith(GetFileSuffix()))
+                GetWorkspace().GetDocument().Title += GetFileSuffix();
             GetWorkspace().GetDocument().SetDirty(true);
         }
     }

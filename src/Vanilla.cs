@@ -285,6 +285,8 @@ public sealed class EntryDocument {
                     try {
                         value = stream.ReadByte();
                     } catch (System.IO.InvalidDataException) {
+                        System.IO.File.Delete(tempPath);
+                        return false;
                     }
                     if (value != -1) {
                         list.Add((byte)value);
@@ -308,6 +310,8 @@ public sealed class EntryDocument {
                 string header = binaryReader.ReadString();
                 if (header != StringTable.GetString(613444076)) {
                     _ = System.Windows.Forms.MessageBox.Show(StringTable.GetString(613444041), StringTable.GetString(613443105), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    binaryReader.Close();
+                    System.IO.File.Delete(tempPath);
                     return false;
                 }
                 try {
