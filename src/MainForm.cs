@@ -228,11 +228,11 @@ public sealed class MainForm : Form
     /// <summary>
     /// Writes the details of a record into a text box
     /// </summary>
-    private void ShowDetails(RichTextBox box, string country, string street)
+    private void ShowDetails(RichTextBox box, string shortRegion, string street)
     {
-        // FindInDocument returns -1 when no record has this country and street; in that case a
+        // FindInDocument returns -1 when no record has this short region and street; in that case a
         // fixed message is shown instead.
-        int index = GetWorkspace().FindInDocument(country, street);
+        int index = GetWorkspace().FindInDocument(shortRegion, street);
         if (index == -1)
         {
             box.Text = StringTable.GetString(613437393);
@@ -242,7 +242,7 @@ public sealed class MainForm : Form
         var records = GetWorkspace().GetDocument().GetItems();
         box.Clear();
         box.Text = records[index].GetRegion() + StringTable.GetString(613436458);
-        box.Text += records[index].GetFirstName();
+        box.Text += records[index].GetDescription();
         // Highlight the heading
         box.SelectionStart = 0;
         // The highlight covers the region plus one more character, so it reaches just past the
@@ -611,7 +611,7 @@ public sealed class MainForm : Form
 
         foreach (ValueRecord item in records)
         {
-            string item1 = (item.GetFirstName() ?? string.Empty).ToUpper();
+            string item1 = (item.GetDescription() ?? string.Empty).ToUpper();
             string item2 = (item.GetRegion() ?? string.Empty).ToUpper();
             string item3 = (item.GetStreet() ?? string.Empty).ToUpper();
             string item4 = (item.GetCity() ?? string.Empty).ToUpper();
@@ -619,7 +619,7 @@ public sealed class MainForm : Form
             if (item1.Contains(selected) || item4.Contains(selected) || item2.Contains(selected) || item3.Contains(selected))
             {
                 // Add item
-                listViewSearch.Items.Add(new ListViewItem(new[] { item.GetPostalCode(), item.GetCountry(), item.GetLastName(), item.GetCity(), item.GetLevel().ToString(), item.GetNickname(), item.GetStreet() }));
+                listViewSearch.Items.Add(new ListViewItem(new[] { item.GetPostalCode(), item.GetShortRegion(), item.GetShortDescription(), item.GetCity(), item.GetLevel().ToString(), item.GetNickname(), item.GetStreet() }));
             }
 
             // The meter advances once per record, matching the total of records.Count passed to
@@ -644,14 +644,14 @@ public sealed class MainForm : Form
     /// </summary>
     private void compareRemove_Click(object sender, EventArgs e)
     {
-        string country;
+        string shortRegion;
         string street;
         try
         {
             // SelectedItems[0] throws ArgumentOutOfRangeException when nothing is selected, and
             // that case is reported to the user. Sub-items are read by DisplayIndex, so the
             // position depends on the current column order.
-            country = listViewEdit.SelectedItems[0].SubItems[compareCountryColumn.DisplayIndex].Text;
+            shortRegion = listViewEdit.SelectedItems[0].SubItems[compareRegionColumn.DisplayIndex].Text;
             street = listViewEdit.SelectedItems[0].SubItems[compareStreetColumn.DisplayIndex].Text;
         }
         catch (ArgumentOutOfRangeException)
@@ -660,9 +660,9 @@ public sealed class MainForm : Form
             return;
         }
 
-        int result = GetWorkspace().FindInDocument(country, street);
-        // An entry whose record is no longer in the document is named by its own country text.
-        string resultString = StringTable.GetString(613436359) + (result == -1 ? country : GetWorkspace().GetDocument().GetItems()[result].GetRegion()) + StringTable.GetString(613435410);
+        int result = GetWorkspace().FindInDocument(shortRegion, street);
+        // An entry whose record is no longer in the document is named by its own short region text.
+        string resultString = StringTable.GetString(613436359) + (result == -1 ? shortRegion : GetWorkspace().GetDocument().GetItems()[result].GetRegion()) + StringTable.GetString(613435410);
         DialogResult queryUser = MessageBox.Show(resultString, StringTable.GetString(613435517), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
         if (queryUser == DialogResult.Yes)
@@ -697,15 +697,15 @@ public sealed class MainForm : Form
         var records = GetWorkspace().GetDocument().GetItems();
         for (int index = 0; index < listViewEdit.Items.Count; index++)
         {
-            string country = listViewEdit.Items[index].SubItems[compareCountryColumn.DisplayIndex].Text;
+            string shortRegion = listViewEdit.Items[index].SubItems[compareRegionColumn.DisplayIndex].Text;
             string street = listViewEdit.Items[index].SubItems[compareStreetColumn.DisplayIndex].Text;
-            int result = GetWorkspace().FindInDocument(country, street);
+            int result = GetWorkspace().FindInDocument(shortRegion, street);
 
             struckFile.WriteLine(string.Concat(
                 StringTable.GetString(613435650),
                 listViewEdit.Items[index].SubItems[comparePostalCodeColumn.DisplayIndex].Text,
                 StringTable.GetString(613435773),
-                result == -1 ? country : records[result].GetRegion(),
+                result == -1 ? shortRegion : records[result].GetRegion(),
                 StringTable.GetString(613435759),
                 listViewEdit.Items[index].SubItems[compareStreetColumn.DisplayIndex].Text,
                 StringTable.GetString(613435738)));
@@ -782,12 +782,12 @@ public sealed class MainForm : Form
 
         if (listViewSeries.SelectedItems.Count > 0)
         {
-            // The record is located by country and street rather than by list position, since
+            // The record is located by short region and street rather than by list position, since
             // sorting makes list order differ from document order. The list item and the record
             // are then removed by their own indices.
-            string country = listViewSeries.SelectedItems[0].SubItems[recordsCountryColumn.Index].Text;
+            string shortRegion = listViewSeries.SelectedItems[0].SubItems[recordsRegionColumn.Index].Text;
             string street = listViewSeries.SelectedItems[0].SubItems[recordsStreetColumn.Index].Text;
-            int result = GetWorkspace().FindInDocument(country, street);
+            int result = GetWorkspace().FindInDocument(shortRegion, street);
             var records = GetWorkspace().GetDocument().GetItems();
             string resultString = StringTable.GetString(613434915) + records[result].GetRegion() + StringTable.GetString(613435003);
             DialogResult queryUser = MessageBox.Show(resultString, StringTable.GetString(613434995), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -817,12 +817,12 @@ public sealed class MainForm : Form
 
         try
         {
-            // Sub-item 1 is the country column and sub-item 6 is the street column, following the
+            // Sub-item 1 is the region column and sub-item 6 is the street column, following the
             // designer's column order. FindInDocument maps the pair back to a document index
             // because the list may be sorted differently from the records.
-            string country = listViewSeries.SelectedItems[0].SubItems[1].Text;
+            string shortRegion = listViewSeries.SelectedItems[0].SubItems[1].Text;
             string street = listViewSeries.SelectedItems[0].SubItems[6].Text;
-            m_ListViewClickedIndex = GetWorkspace().FindInDocument(country, street);
+            m_ListViewClickedIndex = GetWorkspace().FindInDocument(shortRegion, street);
             // Both the document index and the list index are kept for butEditAdd_Click, which
             // replaces the record and the list item separately.
             m_ListViewMultiIndex = listViewSeries.SelectedItems[0].Index;
@@ -841,7 +841,7 @@ public sealed class MainForm : Form
         ValueRecord record = GetWorkspace().GetDocument().GetItems()[m_ListViewClickedIndex];
         comboPostalCode.Text = record.GetPostalCode();
         comboNickname.Text = record.GetNickname();
-        descriptionBox.Text = record.GetFirstName();
+        descriptionBox.Text = record.GetDescription();
         comboCity.Text = record.GetCity();
         textRegion.Text = record.GetRegion();
         textStreet.Text = record.GetStreet();
@@ -900,9 +900,9 @@ public sealed class MainForm : Form
     {
         if (listViewSeries.SelectedItems.Count > 0)
         {
-            string country = listViewSeries.SelectedItems[0].SubItems[1].Text;
+            string shortRegion = listViewSeries.SelectedItems[0].SubItems[1].Text;
             string street = listViewSeries.SelectedItems[0].SubItems[6].Text;
-            ShowDetails(detailBox, country, street);
+            ShowDetails(detailBox, shortRegion, street);
         }
 
         listViewSeries.Focus();
@@ -917,9 +917,9 @@ public sealed class MainForm : Form
     {
         if (listViewSearch.SelectedItems.Count > 0)
         {
-            string country = listViewSearch.SelectedItems[0].SubItems[searchCountryColumn.Index].Text;
+            string shortRegion = listViewSearch.SelectedItems[0].SubItems[searchRegionColumn.Index].Text;
             string street = listViewSearch.SelectedItems[0].SubItems[searchStreetColumn.Index].Text;
-            ShowDetails(detailBox, country, street);
+            ShowDetails(detailBox, shortRegion, street);
         }
 
         listViewSearch.Focus();
@@ -1004,7 +1004,7 @@ public sealed class MainForm : Form
             // A given string in the region and description is replaced before writing, so it
             // cannot break the exported line layout.
             writer.WriteLine(StringTable.GetString(613435210) + record.GetRegion().Replace(StringTable.GetString(613437669), StringTable.GetString(613435321)) + StringTable.GetString(613435317));
-            writer.WriteLine(StringTable.GetString(613435303) + record.GetFirstName().Replace(StringTable.GetString(613437669), StringTable.GetString(613435321)) + StringTable.GetString(613435279));
+            writer.WriteLine(StringTable.GetString(613435303) + record.GetDescription().Replace(StringTable.GetString(613437669), StringTable.GetString(613435321)) + StringTable.GetString(613435279));
             writer.WriteLine(StringTable.GetString(613435378) + record.GetCity() + StringTable.GetString(613435360));
             writer.WriteLine(StringTable.GetString(613435345) + record.GetLevel().ToString() + StringTable.GetString(613434426));
             writer.WriteLine(StringTable.GetString(613434414) + record.GetNickname() + StringTable.GetString(613434387));
@@ -1125,7 +1125,7 @@ public sealed class MainForm : Form
             return;
         }
 
-        toEditEdit.SetFirstName(descriptionBox.Text);
+        toEditEdit.SetDescription(descriptionBox.Text);
         toEditEdit.SetCity(comboCity.Text);
         toEditEdit.SetRegion(textRegion.Text);
         toEditEdit.SetLevel(Convert.ToInt32(numericLevel.Text));
@@ -1134,15 +1134,15 @@ public sealed class MainForm : Form
         toEditEdit.SetNickname(comboNickname.Text);
 
         // The values taken from the edit controls are sanitized before they are stored.
-        toEditEdit.SetFirstName(GetWorkspace().SanitizeName(toEditEdit.GetFirstName()));
+        toEditEdit.SetDescription(GetWorkspace().SanitizeName(toEditEdit.GetDescription()));
         toEditEdit.SetCity(GetWorkspace().SanitizeName(toEditEdit.GetCity()));
         toEditEdit.SetRegion(GetWorkspace().SanitizeName(toEditEdit.GetRegion()));
         toEditEdit.SetStreet(GetWorkspace().SanitizeName(toEditEdit.GetStreet()));
         toEditEdit.SetPostalCode(GetWorkspace().SanitizeName(toEditEdit.GetPostalCode()));
         toEditEdit.SetNickname(GetWorkspace().SanitizeName(toEditEdit.GetNickname()));
         // Truncate fields that are long
-        toEditEdit.SetCountry(GetWorkspace().GetDocument().Truncate(toEditEdit.GetRegion(), Settings.Default.Default_Name_Length));
-        toEditEdit.SetLastName(GetWorkspace().GetDocument().Truncate(toEditEdit.GetFirstName(), Settings.Default.Default_Desc_Length));
+        toEditEdit.SetShortRegion(GetWorkspace().GetDocument().Truncate(toEditEdit.GetRegion(), Settings.Default.Default_Name_Length));
+        toEditEdit.SetShortDescription(GetWorkspace().GetDocument().Truncate(toEditEdit.GetDescription(), Settings.Default.Default_Desc_Length));
 
         // An edited record replaces the old one
         var records = GetWorkspace().GetDocument().GetItems();
@@ -1156,7 +1156,7 @@ public sealed class MainForm : Form
         // The old list item is captured before the new one is added so that m_ListViewMultiIndex
         // still refers to it. It is removed once the new item is in place.
         ListViewItem editedItem = m_AddingNew ? null : listViewSeries.Items[m_ListViewMultiIndex];
-        ListViewItem listViewQuery = new ListViewItem(new[] { toEditEdit.GetPostalCode(), toEditEdit.GetCountry(), toEditEdit.GetLastName(), toEditEdit.GetCity(), toEditEdit.GetLevel().ToString(), toEditEdit.GetNickname(), toEditEdit.GetStreet() });
+        ListViewItem listViewQuery = new ListViewItem(new[] { toEditEdit.GetPostalCode(), toEditEdit.GetShortRegion(), toEditEdit.GetShortDescription(), toEditEdit.GetCity(), toEditEdit.GetLevel().ToString(), toEditEdit.GetNickname(), toEditEdit.GetStreet() });
         // Adding item to list view
         listViewSeries.Items.Add(listViewQuery);
 
@@ -1279,26 +1279,26 @@ public sealed class MainForm : Form
         // The search column indices are used for both source views; this works because the records
         // list and the search list declare their columns in the same order.
         string selectedPostalCode = selectedItem.SubItems[searchPostalCodeColumn.Index].Text;
-        string selectedCountry = selectedItem.SubItems[searchCountryColumn.Index].Text;
+        string selectedShortRegion = selectedItem.SubItems[searchRegionColumn.Index].Text;
         string selectedStreet = selectedItem.SubItems[searchStreetColumn.Index].Text;
 
-        // A country longer than 40 characters is cut to 39 characters and a marker string is
+        // A short region longer than 40 characters is cut to 39 characters and a marker string is
         // added. The duplicate check below compares against this shortened text.
-        if (selectedCountry.Length > 40)
+        if (selectedShortRegion.Length > 40)
         {
-            selectedCountry = selectedCountry.Substring(0, 39);
-            selectedCountry += StringTable.GetString(613434013);
+            selectedShortRegion = selectedShortRegion.Substring(0, 39);
+            selectedShortRegion += StringTable.GetString(613434013);
         }
 
         ListViewItem searchToEditSelect = new ListViewItem(selectedPostalCode, selectedItem.ImageIndex);
-        searchToEditSelect.SubItems.Add(selectedCountry);
+        searchToEditSelect.SubItems.Add(selectedShortRegion);
         searchToEditSelect.SubItems.Add(selectedStreet);
 
         foreach (ListViewItem item in listViewEdit.Items)
         {
-            // A record already in the comparison list, judged only by its country text, is refused
+            // A record already in the comparison list, judged only by its short region text, is refused
             // with a message.
-            if (item.SubItems[compareCountryColumn.DisplayIndex].Text != selectedCountry) continue;
+            if (item.SubItems[compareRegionColumn.DisplayIndex].Text != selectedShortRegion) continue;
 
             MessageBox.Show(StringTable.GetString(613433995), StringTable.GetString(613434091), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
@@ -1783,8 +1783,8 @@ public sealed class MainForm : Form
         recordsTabPage = new TabPage();
         listViewSeries = new GroupedListView();
         recordsPostalCodeColumn = new ColumnHeader();
-        recordsCountryColumn = new ColumnHeader();
-        recordsLastNameColumn = new ColumnHeader();
+        recordsRegionColumn = new ColumnHeader();
+        recordsDescriptionColumn = new ColumnHeader();
         recordsCityColumn = new ColumnHeader();
         recordsLevelColumn = new ColumnHeader();
         recordsNicknameColumn = new ColumnHeader();
@@ -1798,8 +1798,8 @@ public sealed class MainForm : Form
         textSearch = new TextBox();
         listViewSearch = new GroupedListView();
         searchPostalCodeColumn = new ColumnHeader();
-        searchCountryColumn = new ColumnHeader();
-        searchLastNameColumn = new ColumnHeader();
+        searchRegionColumn = new ColumnHeader();
+        searchDescriptionColumn = new ColumnHeader();
         searchCityColumn = new ColumnHeader();
         searchLevelColumn = new ColumnHeader();
         searchNicknameColumn = new ColumnHeader();
@@ -1827,7 +1827,7 @@ public sealed class MainForm : Form
         compareRemoveButton = new Button();
         listViewEdit = new GroupedListView();
         comparePostalCodeColumn = new ColumnHeader();
-        compareCountryColumn = new ColumnHeader();
+        compareRegionColumn = new ColumnHeader();
         compareStreetColumn = new ColumnHeader();
         progressMeter = new LevelMeter();
         compareHeaderPanel = new Panel();
@@ -2143,7 +2143,7 @@ public sealed class MainForm : Form
         listViewSeries.BorderStyle = BorderStyle.FixedSingle;
         listViewSeries.Columns.AddRange(new ColumnHeader[]
         {
-            recordsPostalCodeColumn, recordsCountryColumn, recordsLastNameColumn, recordsCityColumn,
+            recordsPostalCodeColumn, recordsRegionColumn, recordsDescriptionColumn, recordsCityColumn,
             recordsLevelColumn, recordsNicknameColumn, recordsStreetColumn
         });
         listViewSeries.ContextMenuStrip = recordsContextMenu;
@@ -2185,10 +2185,10 @@ public sealed class MainForm : Form
         //
         recordsPostalCodeColumn.Text = StringTable.GetString(613449179);
         recordsPostalCodeColumn.Width = 100;
-        recordsCountryColumn.Text = StringTable.GetString(613433788);
-        recordsCountryColumn.Width = 120;
-        recordsLastNameColumn.Text = StringTable.GetString(613449168);
-        recordsLastNameColumn.Width = 200;
+        recordsRegionColumn.Text = StringTable.GetString(613433788);
+        recordsRegionColumn.Width = 120;
+        recordsDescriptionColumn.Text = StringTable.GetString(613449168);
+        recordsDescriptionColumn.Width = 200;
         recordsCityColumn.Text = StringTable.GetString(613433769);
         recordsLevelColumn.Text = StringTable.GetString(613433765);
         recordsLevelColumn.Width = 20;
@@ -2305,7 +2305,7 @@ public sealed class MainForm : Form
         listViewSearch.BorderStyle = BorderStyle.FixedSingle;
         listViewSearch.Columns.AddRange(new ColumnHeader[]
         {
-            searchPostalCodeColumn, searchCountryColumn, searchLastNameColumn, searchCityColumn,
+            searchPostalCodeColumn, searchRegionColumn, searchDescriptionColumn, searchCityColumn,
             searchLevelColumn, searchNicknameColumn, searchStreetColumn
         });
         listViewSearch.Font = new Font(StringTable.GetString(613441213), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
@@ -2343,10 +2343,10 @@ public sealed class MainForm : Form
         //
         searchPostalCodeColumn.Text = StringTable.GetString(613449179);
         searchPostalCodeColumn.Width = 100;
-        searchCountryColumn.Text = StringTable.GetString(613433788);
-        searchCountryColumn.Width = 120;
-        searchLastNameColumn.Text = StringTable.GetString(613449168);
-        searchLastNameColumn.Width = 200;
+        searchRegionColumn.Text = StringTable.GetString(613433788);
+        searchRegionColumn.Width = 120;
+        searchDescriptionColumn.Text = StringTable.GetString(613449168);
+        searchDescriptionColumn.Width = 200;
         searchCityColumn.Text = StringTable.GetString(613433769);
         searchLevelColumn.Text = StringTable.GetString(613433765);
         searchLevelColumn.Width = 20;
@@ -2685,7 +2685,7 @@ public sealed class MainForm : Form
         listViewEdit.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         listViewEdit.BackColor = Color.FromArgb(230, 232, 183);
         listViewEdit.BorderStyle = BorderStyle.FixedSingle;
-        listViewEdit.Columns.AddRange(new ColumnHeader[] { comparePostalCodeColumn, compareCountryColumn, compareStreetColumn });
+        listViewEdit.Columns.AddRange(new ColumnHeader[] { comparePostalCodeColumn, compareRegionColumn, compareStreetColumn });
         listViewEdit.ContextMenuStrip = compareContextMenu;
         listViewEdit.Font = new Font(StringTable.GetString(613441213), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
         listViewEdit.ForeColor = Color.Black;
@@ -2715,7 +2715,7 @@ public sealed class MainForm : Form
         // compare columns
         //
         comparePostalCodeColumn.Text = StringTable.GetString(613449179);
-        compareCountryColumn.Text = StringTable.GetString(613433788);
+        compareRegionColumn.Text = StringTable.GetString(613433788);
         compareStreetColumn.Text = StringTable.GetString(613447212);
         compareStreetColumn.Width = 125;
         //
@@ -3720,7 +3720,7 @@ public sealed class MainForm : Form
     private Label detailsHeaderLabel;
     private Panel comparePanel;
     private GroupedListView listViewEdit;
-    private ColumnHeader compareCountryColumn;
+    private ColumnHeader compareRegionColumn;
     private ColumnHeader compareStreetColumn;
     private Panel compareHeaderPanel;
     private Label compareHeaderLabel;
@@ -3730,8 +3730,8 @@ public sealed class MainForm : Form
     private TabPage recordsTabPage;
     private GroupedListView listViewSeries;
     private ColumnHeader recordsPostalCodeColumn;
-    private ColumnHeader recordsCountryColumn;
-    private ColumnHeader recordsLastNameColumn;
+    private ColumnHeader recordsRegionColumn;
+    private ColumnHeader recordsDescriptionColumn;
     private ColumnHeader recordsCityColumn;
     private ColumnHeader recordsLevelColumn;
     private ColumnHeader recordsNicknameColumn;
@@ -3741,8 +3741,8 @@ public sealed class MainForm : Form
     private TextBox textSearch;
     private GroupedListView listViewSearch;
     private ColumnHeader searchPostalCodeColumn;
-    private ColumnHeader searchCountryColumn;
-    private ColumnHeader searchLastNameColumn;
+    private ColumnHeader searchRegionColumn;
+    private ColumnHeader searchDescriptionColumn;
     private ColumnHeader searchCityColumn;
     private ColumnHeader searchLevelColumn;
     private ColumnHeader searchNicknameColumn;

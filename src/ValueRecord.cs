@@ -1,18 +1,18 @@
 /// <summary>
-/// One record of an EntryDocument: the seven fields the file holds, and the Country and LastName
-/// display copies that FillListView makes of Region and FirstName.
+/// One record of an EntryDocument: the seven fields the file holds, and the ShortRegion and
+/// ShortDescription display copies that FillListView makes of Region and Description.
 /// </summary>
 public sealed class ValueRecord
 {
 	private string postalCode = string.Empty;
 	private string region = string.Empty;
-	private string firstName = string.Empty;
+	private string description = string.Empty;
 	private string city = string.Empty;
 	private int level;
 	private string nickname = string.Empty;
 	private string street = string.Empty;
-	private string country = string.Empty;
-	private string lastName = string.Empty;
+	private string shortRegion = string.Empty;
+	private string shortDescription = string.Empty;
 	
 	/// <summary>
 	/// The names of the seven stored fields, in the order EntryDocument.Save writes them.
@@ -27,7 +27,7 @@ public sealed class ValueRecord
 	/// </summary>
 	public string[] GetFields()
 	{
-		return new string[] { postalCode, region, firstName, city, level.ToString(), nickname, street };
+		return new string[] { postalCode, region, description, city, level.ToString(), nickname, street };
 	}
 	
 	public string GetPostalCode()
@@ -50,14 +50,14 @@ public sealed class ValueRecord
 		region = value;
 	}
 	
-	public string GetFirstName()
+	public string GetDescription()
 	{
-		return firstName;
+		return description;
 	}
 	
-	public void SetFirstName(string value)
+	public void SetDescription(string value)
 	{
-		firstName = value;
+		description = value;
 	}
 	
 	public string GetCity()
@@ -100,23 +100,23 @@ public sealed class ValueRecord
 		street = value;
 	}
 	
-	public string GetCountry()
+	public string GetShortRegion()
 	{
-		return country;
+		return shortRegion;
 	}
 	
-	public void SetCountry(string value)
+	public void SetShortRegion(string value)
 	{
-		country = value;
+		shortRegion = value;
 	}
 	
-	public string GetLastName()
+	public string GetShortDescription()
 	{
-		return lastName;
+		return shortDescription;
 	}
 	
-	public void SetLastName(string value)
+	public void SetShortDescription(string value)
 	{
-		lastName = value;
+		shortDescription = value;
 	}
 }

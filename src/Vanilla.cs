@@ -252,13 +252,13 @@ public sealed class EntryDocument {
         dirty = value;
     }
     /// <summary>
-    /// Compares against Country, which holds the truncated Region after FillListView. A match
+    /// Compares against ShortRegion, which holds the truncated Region after FillListView. A match
     /// therefore depends on the width in use then, and -1 means not found.
     /// </summary>
-    public int FindIndex(string country, string street) {
+    public int FindIndex(string shortRegion, string street) {
         int i = 0;
         foreach (ValueRecord item in GetItems()) {
-            if (item.GetCountry() == country && item.GetStreet() == street) {
+            if (item.GetShortRegion() == shortRegion && item.GetStreet() == street) {
                 return i;
             }
             i++;
@@ -324,7 +324,7 @@ public sealed class EntryDocument {
                         ValueRecord record = new ValueRecord();
                         record.SetPostalCode(binaryReader.ReadString());
                         record.SetRegion(binaryReader.ReadString());
-                        record.SetFirstName(binaryReader.ReadString());
+                        record.SetDescription(binaryReader.ReadString());
                         record.SetCity(binaryReader.ReadString());
                         record.SetLevel(binaryReader.ReadInt32());
                         record.SetNickname(binaryReader.ReadString());
@@ -349,15 +349,15 @@ public sealed class EntryDocument {
         if (descLength != Vanilla.Properties.Settings.Default.Default_Desc_Length || nameLength != Vanilla.Properties.Settings.Default.Default_Name_Length) {
             foreach (ValueRecord current in GetItems()) {
                 mainForm.AdvanceProgress();
-                // Country and LastName are overwritten with display copies of Region and
-                // FirstName. The full values stay in Region and FirstName, which are what Save
+                // ShortRegion and ShortDescription are overwritten with display copies of Region and
+                // Description. The full values stay in Region and Description, which are what Save
                 // writes.
-                current.SetCountry(Truncate(current.GetRegion(), Vanilla.Properties.Settings.Default.Default_Name_Length));
-                current.SetLastName(Truncate(current.GetFirstName(), Vanilla.Properties.Settings.Default.Default_Desc_Length));
+                current.SetShortRegion(Truncate(current.GetRegion(), Vanilla.Properties.Settings.Default.Default_Name_Length));
+                current.SetShortDescription(Truncate(current.GetDescription(), Vanilla.Properties.Settings.Default.Default_Desc_Length));
                 listView.Items.Add(new System.Windows.Forms.ListViewItem(new string[] {
                     current.GetPostalCode(),
-                    current.GetCountry(),
-                    current.GetLastName(),
+                    current.GetShortRegion(),
+                    current.GetShortDescription(),
                     current.GetCity(),
                     current.GetLevel().ToString(),
                     current.GetNickname(),
@@ -371,12 +371,12 @@ public sealed class EntryDocument {
             listView.ListViewItemSorter = null;
             foreach (ValueRecord current2 in GetItems()) {
                 mainForm.AdvanceProgress();
-                current2.SetCountry(Truncate(current2.GetRegion(), Vanilla.Properties.Settings.Default.Default_Name_Length));
-                current2.SetLastName(Truncate(current2.GetFirstName(), Vanilla.Properties.Settings.Default.Default_Desc_Length));
+                current2.SetShortRegion(Truncate(current2.GetRegion(), Vanilla.Properties.Settings.Default.Default_Name_Length));
+                current2.SetShortDescription(Truncate(current2.GetDescription(), Vanilla.Properties.Settings.Default.Default_Desc_Length));
                 listView.Items.Add(new System.Windows.Forms.ListViewItem(new string[] {
                     current2.GetPostalCode(),
-                    current2.GetCountry(),
-                    current2.GetLastName(),
+                    current2.GetShortRegion(),
+                    current2.GetShortDescription(),
                     current2.GetCity(),
                     current2.GetLevel().ToString(),
                     current2.GetNickname(),
@@ -412,7 +412,7 @@ public sealed class EntryDocument {
         foreach (ValueRecord current in GetItems()) {
             binaryWriter.Write(current.GetPostalCode());
             binaryWriter.Write(current.GetRegion());
-            binaryWriter.Write(current.GetFirstName());
+            binaryWriter.Write(current.GetDescription());
             binaryWriter.Write(current.GetCity());
             binaryWriter.Write(current.GetLevel());
             binaryWriter.Write(current.GetNickname());

@@ -6,10 +6,10 @@ using Xunit;
 /// </summary>
 public sealed class EntryDocumentTests
 {
-	private static ValueRecord Record(string country, string street)
+	private static ValueRecord Record(string shortRegion, string street)
 	{
 		ValueRecord record = new ValueRecord();
-		record.SetCountry(country);
+		record.SetShortRegion(shortRegion);
 		record.SetStreet(street);
 		return record;
 	}
@@ -26,7 +26,7 @@ public sealed class EntryDocumentTests
 	}
 
 	[Fact]
-	public void FindIndexNeedsCountryAndStreetToMatch()
+	public void FindIndexNeedsShortRegionAndStreetToMatch()
 	{
 		EntryDocument document = new EntryDocument(null);
 		document.GetItems().Add(Record("Spain", "Calle Mayor"));
