@@ -47,19 +47,19 @@ public sealed class ClassRegistryKey
 	}
 
 	/// <summary>
-	/// Return the current display name for this key.
+	/// Returns the Content Type value of this key.
 	/// </summary>
-	public string GetDisplayName()
+	public string GetContentType()
 	{
-		return ReadDisplayName(this);
+		return ReadContentType(this);
 	}
 	
 	/// <summary>
-	/// Sets the current display name for this key.
+	/// Sets the Content Type value of this key.
 	/// </summary>
-	public void SetDisplayName(string command)
+	public void SetContentType(string contentType)
 	{
-		this.WriteDisplayName(this, command);
+		this.WriteContentType(this, contentType);
 	}
 
 	public bool Exists()
@@ -101,18 +101,18 @@ public sealed class ClassRegistryKey
 	}
 
 	/// <summary>
-	/// Returns all the subkeys as a string array.
+	/// Returns the names of the subkeys of OpenWithProgids.
 	/// </summary>
-	/// <returns>Returns all the subkeys as a string array.</returns>
-	public string[] GetShellVerbs()
+	/// <returns>Returns the names of the subkeys of OpenWithProgids.</returns>
+	public string[] GetOpenWithProgIds()
 	{
 		return GetSubKeys(this);
 	}
 	
 	/// <summary>
-	/// Sets the subkeys for this.
+	/// Sets the subkeys of OpenWithProgids.
 	/// </summary>
-	public void SetShellVerbs(string[] subKeys)
+	public void SetOpenWithProgIds(string[] subKeys)
 	{
 		this.WriteSubKeys(this, subKeys);
 	}
@@ -162,10 +162,10 @@ public sealed class ClassRegistryKey
 	/// <summary>
 	/// Sets the default value for this base key.
 	/// </summary>
-	/// <param name="contentType"></param>
-	public void SetDefaultValue(string contentType)
+	/// <param name="defaultValue"></param>
+	public void SetDefaultValue(string defaultValue)
 	{
-		WriteDefaultValue(this, contentType);
+		WriteDefaultValue(this, defaultValue);
 	}
 	/// <summary>
 	/// Creates this base key.
@@ -187,9 +187,9 @@ public sealed class ClassRegistryKey
 	/// Checks to see if the key and correct default value exist for the base key.
 	/// </summary>
 	/// <param name="key">The base key.</param>
-	/// <param name="contentType">The expected default value.</param>
+	/// <param name="defaultValue">The expected default value.</param>
 	/// <returns>A value indicating if the base key and correct default value exist for the base key.</returns>
-	public bool HasDefaultValue(string key, string contentType)
+	public bool HasDefaultValue(string key, string defaultValue)
 	{
 		// Checks another key by name, not this one; the key must exist and its default value must
 		// match exactly.
@@ -198,7 +198,7 @@ public sealed class ClassRegistryKey
 		if (!tmp.Exists())
 			return false;
 
-		if (contentType != tmp.GetDefaultValue())
+		if (defaultValue != tmp.GetDefaultValue())
 			return false;
 
 		return true;
@@ -207,45 +207,45 @@ public sealed class ClassRegistryKey
 	/// <summary>
 	/// Programatically adds your key to the registry
 	/// </summary>
-	/// <param name="contentType">The default value</param>
+	/// <param name="defaultValue">The default value</param>
 	/// <returns>New ClassRegistryKey</returns>
-	public ClassRegistryKey CreateChild(string contentType)
+	public ClassRegistryKey Create(string defaultValue)
 	{
-		return CreateChildFull(contentType, PerceivedTypes.None, string.Empty, null);
+		return CreateFull(defaultValue, PerceivedTypes.None, string.Empty, null);
 	}
 	
 	/// <summary>
 	/// Programatically adds your key to the registry
 	/// </summary>
-	/// <param name="contentType">The default value</param>
+	/// <param name="defaultValue">The default value</param>
 	/// <param name="perceivedType">The perceived type</param>
 	/// <returns>New ClassRegistryKey</returns>
-	public ClassRegistryKey CreateChildOfType(string contentType, PerceivedTypes perceivedType)
+	public ClassRegistryKey CreateOfType(string defaultValue, PerceivedTypes perceivedType)
 	{
-		return CreateChildFull(contentType, perceivedType, string.Empty, null);
+		return CreateFull(defaultValue, perceivedType, string.Empty, null);
 	}
 	
 	/// <summary>
 	/// Programatically adds your key to the registry
 	/// </summary>
-	/// <param name="contentType">The default value</param>
+	/// <param name="defaultValue">The default value</param>
 	/// <param name="perceivedType">The perceived type</param>
-	/// <param name="command">The display name for this key</param>
+	/// <param name="contentType">The Content Type value</param>
 	/// <returns>New ClassRegistryKey</returns>
-	public ClassRegistryKey CreateChildWithName(string contentType, PerceivedTypes perceivedType, string command)
+	public ClassRegistryKey CreateWithContentType(string defaultValue, PerceivedTypes perceivedType, string contentType)
 	{
-		return CreateChildFull(contentType, perceivedType, command, null);
+		return CreateFull(defaultValue, perceivedType, contentType, null);
 	}
 
 	/// <summary>
 	/// Programatically adds your key to the registry
 	/// </summary>
-	/// <param name="contentType">The default value</param>
+	/// <param name="defaultValue">The default value</param>
 	/// <param name="perceivedType">The perceived type</param>
-	/// <param name="command">The display name for this key</param>
+	/// <param name="contentType">The Content Type value</param>
 	/// <param name="subkeys">The subkeys for the root key</param>
 	/// <returns>New ClassRegistryKey</returns>
-	public ClassRegistryKey CreateChildFull(string contentType, PerceivedTypes perceivedType, string command, string[] subkeys)
+	public ClassRegistryKey CreateFull(string defaultValue, PerceivedTypes perceivedType, string contentType, string[] subkeys)
 	{
 		// Creating the key removes any existing one, so all earlier values and subkeys under it
 		// are lost.
@@ -256,18 +256,18 @@ public sealed class ClassRegistryKey
 			
 		pathKey.EnsureKey();
 
-		pathKey.SetDefaultValue(contentType);
+		pathKey.SetDefaultValue(defaultValue);
 
 		// Each optional part is written only when it differs from its empty or None default.
 		if (perceivedType != PerceivedTypes.None)
 			pathKey.SetPerceivedType(perceivedType);
 
-		// Only an empty string means "no display name"; a null command is still written.
-		if (command != string.Empty)
-			pathKey.SetDisplayName(command);
+		// Only an empty string means "no content type"; a null one is still written.
+		if (contentType != string.Empty)
+			pathKey.SetContentType(contentType);
 
 		if (subkeys != null)
-			pathKey.SetShellVerbs(subkeys);
+			pathKey.SetOpenWithProgIds(subkeys);
 
 		return pathKey;
 	}
@@ -284,7 +284,7 @@ public sealed class ClassRegistryKey
 			
 		RegistryKey root_key = Microsoft.Win32.Registry.ClassesRoot;
 	
-		// Shell verbs are stored as subkeys of OpenWithProgids below the base key; with none
+		// The ProgIDs are stored as subkeys of OpenWithProgids below the base key; with none
 		// present an empty array is returned.
 		RegistryKey base_key = root_key.OpenSubKey(key.itsBaseKey);
 		RegistryKey sub_key = base_key.OpenSubKey("OpenWithProgids");
@@ -415,26 +415,25 @@ public sealed class ClassRegistryKey
 	}
 	
 	/// <summary>
-	/// Gets the internal key display name
+	/// Gets the Content Type value of the key
 	/// </summary>
 	/// <param name="key"></param>
 	/// <returns></returns>
-	protected string ReadDisplayName(ClassRegistryKey key)
+	protected string ReadContentType(ClassRegistryKey key)
 	{
 		if (!key.Exists())
 			throw new System.Exception("Key does not exist.");
 
 		object value = registrar.ReadRegistryValue(key.itsBaseKey, "Content Type");
 
-		// The display name is kept in the "Content Type" value; when it is missing the result is
-		// an empty string.
+		// When the "Content Type" value is missing the result is an empty string.
 		if (value == null)
 			return string.Empty;
 
 		return value.ToString();
 	}
 	
-	protected void WriteDisplayName(ClassRegistryKey key, string contentType)
+	protected void WriteContentType(ClassRegistryKey key, string contentType)
 	{
 		if (!key.Exists())
 			throw new System.Exception("Key does not exist.");

@@ -159,9 +159,9 @@ public sealed class MainForm : Form
         // If necessary create the class key
         if (!classKey.Exists())
         {
-            classKey.CreateChild(StringTable.GetString(613437295));
-            classKey.SetDisplayName(StringTable.GetString(613437273));
-            classKey.SetShellVerbs(new[] { StringTable.GetString(613437255) });
+            classKey.Create(StringTable.GetString(613437295));
+            classKey.SetContentType(StringTable.GetString(613437273));
+            classKey.SetOpenWithProgIds(new[] { StringTable.GetString(613437255) });
         }
 
         RegistryTarget iconTarget = new RegistryTarget(classKey.GetDefaultValue());

@@ -22,24 +22,24 @@ public sealed class ClassRegistryKeyTests : IDisposable
 	}
 
 	[Fact]
-	public void CreateChildFullReplacesTheKeyAndWritesOnlyPartsThatDiffer()
+	public void CreateFullReplacesTheKeyAndWritesOnlyPartsThatDiffer()
 	{
 		using (RegistryKey old = Registry.ClassesRoot.CreateSubKey(keyName + @"\Leftover"))
 			old.SetValue("Content Type", "old");
 
-		ClassRegistryKey created = new ClassRegistryKey(keyName).CreateChildFull("vanilla.file", PerceivedTypes.None, string.Empty, null);
+		ClassRegistryKey created = new ClassRegistryKey(keyName).CreateFull("vanilla.file", PerceivedTypes.None, string.Empty, null);
 
 		Assert.Null(RawValue(@"\Leftover", "Content Type"));
 		Assert.Equal("vanilla.file", created.GetDefaultValue());
 		Assert.Null(RawValue(string.Empty, "PerceivedType"));
 		Assert.Null(RawValue(string.Empty, "Content Type"));
-		Assert.Empty(created.GetShellVerbs());
+		Assert.Empty(created.GetOpenWithProgIds());
 
-		created = created.CreateChildFull("vanilla.file", PerceivedTypes.Document, "Vanilla file", new[] { "vanilla.open" });
+		created = created.CreateFull("vanilla.file", PerceivedTypes.Document, "Vanilla file", new[] { "vanilla.open" });
 
 		Assert.Equal(PerceivedTypes.Document, created.GetPerceivedType());
-		Assert.Equal("Vanilla file", created.GetDisplayName());
-		Assert.Equal(new[] { "vanilla.open" }, created.GetShellVerbs());
+		Assert.Equal("Vanilla file", created.GetContentType());
+		Assert.Equal(new[] { "vanilla.open" }, created.GetOpenWithProgIds());
 	}
 
 	[Fact]
@@ -48,7 +48,7 @@ public sealed class ClassRegistryKeyTests : IDisposable
 		ClassRegistryKey key = new ClassRegistryKey(keyName);
 		Assert.False(key.HasDefaultValue(keyName, "vanilla.file"));
 
-		key.CreateChild("vanilla.file");
+		key.Create("vanilla.file");
 		Assert.False(key.HasDefaultValue(keyName, "other.file"));
 		Assert.True(key.HasDefaultValue(keyName, "vanilla.file"));
 	}
@@ -56,7 +56,7 @@ public sealed class ClassRegistryKeyTests : IDisposable
 	[Fact]
 	public void StoredPerceivedTypeParsesIgnoringCaseAndOtherTextReadsAsNone()
 	{
-		ClassRegistryKey key = new ClassRegistryKey(keyName).CreateChild("vanilla.file");
+		ClassRegistryKey key = new ClassRegistryKey(keyName).Create("vanilla.file");
 
 		using (RegistryKey raw = Registry.ClassesRoot.OpenSubKey(keyName, true))
 			raw.SetValue("PerceivedType", "image");
@@ -68,14 +68,14 @@ public sealed class ClassRegistryKeyTests : IDisposable
 	}
 
 	[Fact]
-	public void SetShellVerbsReplacesTheEarlierNames()
+	public void SetOpenWithProgIdsReplacesTheEarlierNames()
 	{
-		ClassRegistryKey key = new ClassRegistryKey(keyName).CreateChild("vanilla.file");
+		ClassRegistryKey key = new ClassRegistryKey(keyName).Create("vanilla.file");
 
-		key.SetShellVerbs(new[] { "first.open", "second.open" });
-		key.SetShellVerbs(new[] { "third.open" });
+		key.SetOpenWithProgIds(new[] { "first.open", "second.open" });
+		key.SetOpenWithProgIds(new[] { "third.open" });
 
-		Assert.Equal(new[] { "third.open" }, key.GetShellVerbs());
+		Assert.Equal(new[] { "third.open" }, key.GetOpenWithProgIds());
 	}
 
 	[Fact]
