@@ -17,11 +17,11 @@ public sealed class MainForm : Form
 
     private readonly string m_ArgPath;
     private readonly bool m_ArgPathExits;
-    private bool m_FormatComponents;
+    private bool m_EditingEnabled;
     private ChartMode m_DrawMode;
-    private int m_ListViewClickedIndex;
+    private int m_EditedRecordIndex;
     private GuideForm m_GuideForm;
-    private int m_ListViewMultiIndex;
+    private int m_EditedItemIndex;
     private static string m_CurrentFilePath;
     private static string m_FileSuffix = StringTable.GetString(613445076);
     private FileController m_Workspace;
@@ -109,17 +109,17 @@ public sealed class MainForm : Form
     /// </summary>
     public bool RefreshEditingState()
     {
-        listInfo.Enabled = m_FormatComponents;
-        numericGraphSize.Enabled = m_FormatComponents;
+        listInfo.Enabled = m_EditingEnabled;
+        numericGraphSize.Enabled = m_EditingEnabled;
 
-        return m_FormatComponents;
+        return m_EditingEnabled;
     }
 
     public void SetEditingEnabled(bool enabled)
     {
-        m_FormatComponents = enabled;
-        listInfo.Enabled = m_FormatComponents;
-        numericGraphSize.Enabled = m_FormatComponents;
+        m_EditingEnabled = enabled;
+        listInfo.Enabled = m_EditingEnabled;
+        numericGraphSize.Enabled = m_EditingEnabled;
     }
 
     public static string GetCurrentFilePath()
@@ -177,7 +177,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Recreates the chart control and clears the chart data
     /// </summary>
-    private void OpenDir()
+    private void ResetChart()
     {
         NameSort.Clear();
         RatingSort.Clear();
@@ -253,7 +253,7 @@ public sealed class MainForm : Form
         box.SelectionLength = 0;
     }
 
-    private void GetAutoCompleteText()
+    private void AddAutoCompleteItems()
     {
         foreach (ValueRecord item in GetWorkspace().GetDocument().GetItems())
         {
@@ -291,7 +291,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Populate the graph data
     /// </summary>
-    private void AddGraphData()
+    private void AddGraphDataInRatings()
     {
         AddKeyedGraphData(RatingSort, 613436652);
     }
@@ -445,8 +445,7 @@ public sealed class MainForm : Form
 
     public void AdvanceProgress()
     {
-        LevelMeter meter = progressMeter;
-        meter.SetValue(meter.GetValue() + 1);
+        progressMeter.SetValue(progressMeter.GetValue() + 1);
         progressMeter.Refresh();
     }
 
@@ -588,7 +587,7 @@ public sealed class MainForm : Form
         labelEditAdd.Text = StringTable.GetString(613436040);
         butEditAdd.Text = StringTable.GetString(613436147);
 
-        GetAutoCompleteText();
+        AddAutoCompleteItems();
         richTextEditAdd.Text = StringTable.GetString(613436130);
         textRegion.Focus();
     }
@@ -651,8 +650,8 @@ public sealed class MainForm : Form
             // SelectedItems[0] throws ArgumentOutOfRangeException when nothing is selected, and
             // that case is reported to the user. Sub-items are read by DisplayIndex, so the
             // position depends on the current column order.
-            shortRegion = listViewEdit.SelectedItems[0].SubItems[compareRegionColumn.DisplayIndex].Text;
-            street = listViewEdit.SelectedItems[0].SubItems[compareStreetColumn.DisplayIndex].Text;
+            shortRegion = listViewCompare.SelectedItems[0].SubItems[compareRegionColumn.DisplayIndex].Text;
+            street = listViewCompare.SelectedItems[0].SubItems[compareStreetColumn.DisplayIndex].Text;
         }
         catch (ArgumentOutOfRangeException)
         {
@@ -666,7 +665,7 @@ public sealed class MainForm : Form
         DialogResult queryUser = MessageBox.Show(resultString, StringTable.GetString(613435517), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
         if (queryUser == DialogResult.Yes)
-            listViewEdit.SelectedItems[0].Remove();
+            listViewCompare.SelectedItems[0].Remove();
     }
 
     /// <summary>
@@ -674,7 +673,7 @@ public sealed class MainForm : Form
     /// </summary>
     private void compareExport_Click(object sender, EventArgs e)
     {
-        if (listViewEdit.Items.Count == 0)
+        if (listViewCompare.Items.Count == 0)
         {
             MessageBox.Show(StringTable.GetString(613435489), StringTable.GetString(613435571), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
@@ -690,28 +689,28 @@ public sealed class MainForm : Form
         // Don't continue
         if (save.ShowDialog() != DialogResult.OK) return;
 
-        StreamWriter struckFile = new StreamWriter(save.FileName);
+        StreamWriter writer = new StreamWriter(save.FileName);
 
-        struckFile.WriteLine(string.Concat(StringTable.GetString(613435590), DateTime.Now.ToLongDateString(), StringTable.GetString(613435678), DateTime.Now.ToLongTimeString(), StringTable.GetString(613435659)));
+        writer.WriteLine(string.Concat(StringTable.GetString(613435590), DateTime.Now.ToLongDateString(), StringTable.GetString(613435678), DateTime.Now.ToLongTimeString(), StringTable.GetString(613435659)));
 
         var records = GetWorkspace().GetDocument().GetItems();
-        for (int index = 0; index < listViewEdit.Items.Count; index++)
+        for (int index = 0; index < listViewCompare.Items.Count; index++)
         {
-            string shortRegion = listViewEdit.Items[index].SubItems[compareRegionColumn.DisplayIndex].Text;
-            string street = listViewEdit.Items[index].SubItems[compareStreetColumn.DisplayIndex].Text;
+            string shortRegion = listViewCompare.Items[index].SubItems[compareRegionColumn.DisplayIndex].Text;
+            string street = listViewCompare.Items[index].SubItems[compareStreetColumn.DisplayIndex].Text;
             int result = GetWorkspace().FindInDocument(shortRegion, street);
 
-            struckFile.WriteLine(string.Concat(
+            writer.WriteLine(string.Concat(
                 StringTable.GetString(613435650),
-                listViewEdit.Items[index].SubItems[comparePostalCodeColumn.DisplayIndex].Text,
+                listViewCompare.Items[index].SubItems[comparePostalCodeColumn.DisplayIndex].Text,
                 StringTable.GetString(613435773),
                 result == -1 ? shortRegion : records[result].GetRegion(),
                 StringTable.GetString(613435759),
-                listViewEdit.Items[index].SubItems[compareStreetColumn.DisplayIndex].Text,
+                listViewCompare.Items[index].SubItems[compareStreetColumn.DisplayIndex].Text,
                 StringTable.GetString(613435738)));
         }
 
-        struckFile.Close();
+        writer.Close();
     }
 
     /// <summary>
@@ -817,15 +816,14 @@ public sealed class MainForm : Form
 
         try
         {
-            // Sub-item 1 is the region column and sub-item 6 is the street column, following the
-            // designer's column order. FindInDocument maps the pair back to a document index
-            // because the list may be sorted differently from the records.
-            string shortRegion = listViewSeries.SelectedItems[0].SubItems[1].Text;
-            string street = listViewSeries.SelectedItems[0].SubItems[6].Text;
-            m_ListViewClickedIndex = GetWorkspace().FindInDocument(shortRegion, street);
+            // FindInDocument maps the region and street back to a document index because the list
+            // may be sorted differently from the records.
+            string shortRegion = listViewSeries.SelectedItems[0].SubItems[recordsRegionColumn.Index].Text;
+            string street = listViewSeries.SelectedItems[0].SubItems[recordsStreetColumn.Index].Text;
+            m_EditedRecordIndex = GetWorkspace().FindInDocument(shortRegion, street);
             // Both the document index and the list index are kept for butEditAdd_Click, which
             // replaces the record and the list item separately.
-            m_ListViewMultiIndex = listViewSeries.SelectedItems[0].Index;
+            m_EditedItemIndex = listViewSeries.SelectedItems[0].Index;
         }
         catch (ArgumentOutOfRangeException)
         {
@@ -834,11 +832,11 @@ public sealed class MainForm : Form
             return;
         }
 
-        GetAutoCompleteText();
+        AddAutoCompleteItems();
         labelEditAdd.Text = StringTable.GetString(613435064);
         butEditAdd.Text = StringTable.GetString(613435044);
 
-        ValueRecord record = GetWorkspace().GetDocument().GetItems()[m_ListViewClickedIndex];
+        ValueRecord record = GetWorkspace().GetDocument().GetItems()[m_EditedRecordIndex];
         comboPostalCode.Text = record.GetPostalCode();
         comboNickname.Text = record.GetNickname();
         descriptionBox.Text = record.GetDescription();
@@ -849,12 +847,12 @@ public sealed class MainForm : Form
         textRegion.Focus();
     }
 
-    private void listViewEdit_DragDrop(object sender, DragEventArgs e)
+    private void listViewCompare_DragDrop(object sender, DragEventArgs e)
     {
         compareSelected_Click(sender, e);
     }
 
-    private void listViewEdit_DragEnter(object sender, DragEventArgs e)
+    private void listViewCompare_DragEnter(object sender, DragEventArgs e)
     {
         if (e.Data.GetDataPresent(DataFormats.Text))
         {
@@ -877,7 +875,7 @@ public sealed class MainForm : Form
     {
         if (e.Button == MouseButtons.Left && e.Clicks == 1)
         {
-            // A single left click starts a drag carrying text data. listViewEdit accepts text on
+            // A single left click starts a drag carrying text data. listViewCompare accepts text on
             // DragEnter, and on drop it copies the current selection.
             GroupedListView view = (GroupedListView)sender;
             view.DoDragDrop(view.SelectedItems.ToString(), DragDropEffects.Copy);
@@ -900,8 +898,8 @@ public sealed class MainForm : Form
     {
         if (listViewSeries.SelectedItems.Count > 0)
         {
-            string shortRegion = listViewSeries.SelectedItems[0].SubItems[1].Text;
-            string street = listViewSeries.SelectedItems[0].SubItems[6].Text;
+            string shortRegion = listViewSeries.SelectedItems[0].SubItems[recordsRegionColumn.Index].Text;
+            string street = listViewSeries.SelectedItems[0].SubItems[recordsStreetColumn.Index].Text;
             ShowDetails(detailBox, shortRegion, street);
         }
 
@@ -1040,7 +1038,7 @@ public sealed class MainForm : Form
         // If the chart had been built, it is reset so that it does not show tallies from the
         // cleared records. This is checked before ResetView, which turns chart editing off.
         if (RefreshEditingState())
-            OpenDir();
+            ResetChart();
         ResetView();
         tabControl.SelectedTab = recordsTabPage;
 
@@ -1073,7 +1071,7 @@ public sealed class MainForm : Form
         textSearch.Text = string.Empty;
 
         if (RefreshEditingState())
-            OpenDir();
+            ResetChart();
     }
 
     private void options_Click(object sender, EventArgs e)
@@ -1100,7 +1098,7 @@ public sealed class MainForm : Form
     /// </summary>
     private void butEditAdd_Click(object sender, EventArgs e)
     {
-        ValueRecord toEditEdit = new ValueRecord();
+        ValueRecord editedRecord = new ValueRecord();
         bool missingField = false;
 
         // Every text field must be filled in
@@ -1125,44 +1123,44 @@ public sealed class MainForm : Form
             return;
         }
 
-        toEditEdit.SetDescription(descriptionBox.Text);
-        toEditEdit.SetCity(comboCity.Text);
-        toEditEdit.SetRegion(textRegion.Text);
-        toEditEdit.SetLevel(Convert.ToInt32(numericLevel.Text));
-        toEditEdit.SetStreet(textStreet.Text);
-        toEditEdit.SetPostalCode(comboPostalCode.Text);
-        toEditEdit.SetNickname(comboNickname.Text);
+        editedRecord.SetDescription(descriptionBox.Text);
+        editedRecord.SetCity(comboCity.Text);
+        editedRecord.SetRegion(textRegion.Text);
+        editedRecord.SetLevel(Convert.ToInt32(numericLevel.Text));
+        editedRecord.SetStreet(textStreet.Text);
+        editedRecord.SetPostalCode(comboPostalCode.Text);
+        editedRecord.SetNickname(comboNickname.Text);
 
         // The values taken from the edit controls are sanitized before they are stored.
-        toEditEdit.SetDescription(GetWorkspace().SanitizeName(toEditEdit.GetDescription()));
-        toEditEdit.SetCity(GetWorkspace().SanitizeName(toEditEdit.GetCity()));
-        toEditEdit.SetRegion(GetWorkspace().SanitizeName(toEditEdit.GetRegion()));
-        toEditEdit.SetStreet(GetWorkspace().SanitizeName(toEditEdit.GetStreet()));
-        toEditEdit.SetPostalCode(GetWorkspace().SanitizeName(toEditEdit.GetPostalCode()));
-        toEditEdit.SetNickname(GetWorkspace().SanitizeName(toEditEdit.GetNickname()));
+        editedRecord.SetDescription(GetWorkspace().SanitizeName(editedRecord.GetDescription()));
+        editedRecord.SetCity(GetWorkspace().SanitizeName(editedRecord.GetCity()));
+        editedRecord.SetRegion(GetWorkspace().SanitizeName(editedRecord.GetRegion()));
+        editedRecord.SetStreet(GetWorkspace().SanitizeName(editedRecord.GetStreet()));
+        editedRecord.SetPostalCode(GetWorkspace().SanitizeName(editedRecord.GetPostalCode()));
+        editedRecord.SetNickname(GetWorkspace().SanitizeName(editedRecord.GetNickname()));
         // Truncate fields that are long
-        toEditEdit.SetShortRegion(GetWorkspace().GetDocument().Truncate(toEditEdit.GetRegion(), Settings.Default.Default_Name_Length));
-        toEditEdit.SetShortDescription(GetWorkspace().GetDocument().Truncate(toEditEdit.GetDescription(), Settings.Default.Default_Desc_Length));
+        editedRecord.SetShortRegion(GetWorkspace().GetDocument().Truncate(editedRecord.GetRegion(), Settings.Default.Default_Name_Length));
+        editedRecord.SetShortDescription(GetWorkspace().GetDocument().Truncate(editedRecord.GetDescription(), Settings.Default.Default_Desc_Length));
 
         // An edited record replaces the old one
         var records = GetWorkspace().GetDocument().GetItems();
         // An edited record is removed at its document index and then appended, so after an edit it
         // moves to the end of the record list.
         if (!m_AddingNew)
-            records.RemoveAt(m_ListViewClickedIndex);
+            records.RemoveAt(m_EditedRecordIndex);
 
-        records.Add(toEditEdit);
+        records.Add(editedRecord);
 
-        // The old list item is captured before the new one is added so that m_ListViewMultiIndex
+        // The old list item is captured before the new one is added so that m_EditedItemIndex
         // still refers to it. It is removed once the new item is in place.
-        ListViewItem editedItem = m_AddingNew ? null : listViewSeries.Items[m_ListViewMultiIndex];
-        ListViewItem listViewQuery = new ListViewItem(new[] { toEditEdit.GetPostalCode(), toEditEdit.GetShortRegion(), toEditEdit.GetShortDescription(), toEditEdit.GetCity(), toEditEdit.GetLevel().ToString(), toEditEdit.GetNickname(), toEditEdit.GetStreet() });
+        ListViewItem editedItem = m_AddingNew ? null : listViewSeries.Items[m_EditedItemIndex];
+        ListViewItem newItem = new ListViewItem(new[] { editedRecord.GetPostalCode(), editedRecord.GetShortRegion(), editedRecord.GetShortDescription(), editedRecord.GetCity(), editedRecord.GetLevel().ToString(), editedRecord.GetNickname(), editedRecord.GetStreet() });
         // Adding item to list view
-        listViewSeries.Items.Add(listViewQuery);
+        listViewSeries.Items.Add(newItem);
 
         if (m_AddingNew)
         {
-            richTextEditAdd.Text = richTextEditAdd.Text + StringTable.GetString(613434774) + toEditEdit.GetRegion() + StringTable.GetString(613434756);
+            richTextEditAdd.Text = richTextEditAdd.Text + StringTable.GetString(613434774) + editedRecord.GetRegion() + StringTable.GetString(613434756);
         }
         else
         {
@@ -1183,7 +1181,7 @@ public sealed class MainForm : Form
         textStreet.Text = string.Empty;
         numericLevel.Text = StringTable.GetString(613436048);
         comboPostalCode.Text = string.Empty;
-        GetAutoCompleteText();
+        AddAutoCompleteItems();
         UpdateEnableList();
         GetWorkspace().GetDocument().SetDirty(true);
         textRegion.Focus();
@@ -1290,11 +1288,11 @@ public sealed class MainForm : Form
             selectedShortRegion += StringTable.GetString(613434013);
         }
 
-        ListViewItem searchToEditSelect = new ListViewItem(selectedPostalCode, selectedItem.ImageIndex);
-        searchToEditSelect.SubItems.Add(selectedShortRegion);
-        searchToEditSelect.SubItems.Add(selectedStreet);
+        ListViewItem compareItem = new ListViewItem(selectedPostalCode, selectedItem.ImageIndex);
+        compareItem.SubItems.Add(selectedShortRegion);
+        compareItem.SubItems.Add(selectedStreet);
 
-        foreach (ListViewItem item in listViewEdit.Items)
+        foreach (ListViewItem item in listViewCompare.Items)
         {
             // A record already in the comparison list, judged only by its short region text, is refused
             // with a message.
@@ -1304,8 +1302,8 @@ public sealed class MainForm : Form
             return;
         }
 
-        listViewEdit.Items.Add(searchToEditSelect);
-        listViewEdit.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
+        listViewCompare.Items.Add(compareItem);
+        listViewCompare.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
     }
 
     private void saveAsMenuItem_Click(object sender, EventArgs e)
@@ -1536,7 +1534,7 @@ public sealed class MainForm : Form
                 AddGraphDataInSeasons();
                 return;
             case ChartMode.RatingMode:
-                AddGraphData();
+                AddGraphDataInRatings();
                 return;
             case ChartMode.None:
                 numberShows.Text = StringTable.GetString(613434275);
@@ -1565,7 +1563,7 @@ public sealed class MainForm : Form
         m_DrawMode = ChartMode.RatingMode;
         SetGraphSize(RatingSort.Count);
         RatingSort.Sort(CompareTallyEntries);
-        AddGraphData();
+        AddGraphDataInRatings();
     }
 
     private void guideMenuItem_Click(object sender, EventArgs e)
@@ -1607,17 +1605,17 @@ public sealed class MainForm : Form
     /// <summary>
     /// New splitter position
     /// </summary>
-    private void vanillaMenuSplitter_SplitterMoved(object sender, SplitterEventArgs e)
+    private void detailsSplitter_SplitterMoved(object sender, SplitterEventArgs e)
     {
-        Settings.Default.Split2 = vanillaMenuSplitter.SplitterDistance;
+        Settings.Default.Split2 = detailsSplitter.SplitterDistance;
     }
 
     /// <summary>
     /// New splitter position
     /// </summary>
-    private void headerBrokerSplitter_SplitterMoved(object sender, SplitterEventArgs e)
+    private void mainSplitter_SplitterMoved(object sender, SplitterEventArgs e)
     {
-        Settings.Default.Split1 = headerBrokerSplitter.SplitterDistance;
+        Settings.Default.Split1 = mainSplitter.SplitterDistance;
     }
 
     /// <summary>
@@ -1677,8 +1675,8 @@ public sealed class MainForm : Form
         Width = Settings.Default.Van_Width;
         Height = Settings.Default.Van_Height;
         Location = new Point(Settings.Default.Van_X, Settings.Default.Van_Y);
-        headerBrokerSplitter.SplitterDistance = Settings.Default.Split1;
-        vanillaMenuSplitter.SplitterDistance = Settings.Default.Split2;
+        mainSplitter.SplitterDistance = Settings.Default.Split1;
+        detailsSplitter.SplitterDistance = Settings.Default.Split2;
         SetEditingEnabled(false);
         ResetView();
     }
@@ -1764,7 +1762,7 @@ public sealed class MainForm : Form
         compareRemoveMenuItem = new ToolStripMenuItem();
         compareExportMenuItem = new ToolStripMenuItem();
         toolStripContainer = new ToolStripContainer();
-        headerBrokerSplitter = new SplitContainer();
+        mainSplitter = new SplitContainer();
         tabControl = new TabControl();
         recordsContextMenu = new ContextMenuStrip(components);
         contextCompareMenuItem = new ToolStripMenuItem();
@@ -1818,14 +1816,14 @@ public sealed class MainForm : Form
         rBut_Names = new RadioButton();
         drawChartBox = new BarChartControl();
         tabImages = new ImageList(components);
-        vanillaMenuSplitter = new SplitContainer();
+        detailsSplitter = new SplitContainer();
         statusLabel = new Label();
         detailBox = new RichTextBox();
         detailsHeaderLabel = new Label();
         comparePanel = new Panel();
         compareExportButton = new Button();
         compareRemoveButton = new Button();
-        listViewEdit = new GroupedListView();
+        listViewCompare = new GroupedListView();
         comparePostalCodeColumn = new ColumnHeader();
         compareRegionColumn = new ColumnHeader();
         compareStreetColumn = new ColumnHeader();
@@ -1924,9 +1922,9 @@ public sealed class MainForm : Form
         toolStripContainer.ContentPanel.SuspendLayout();
         toolStripContainer.TopToolStripPanel.SuspendLayout();
         toolStripContainer.SuspendLayout();
-        headerBrokerSplitter.Panel1.SuspendLayout();
-        headerBrokerSplitter.Panel2.SuspendLayout();
-        headerBrokerSplitter.SuspendLayout();
+        mainSplitter.Panel1.SuspendLayout();
+        mainSplitter.Panel2.SuspendLayout();
+        mainSplitter.SuspendLayout();
         tabControl.SuspendLayout();
         recordsContextMenu.SuspendLayout();
         recordsTabPage.SuspendLayout();
@@ -1937,9 +1935,9 @@ public sealed class MainForm : Form
         chartBackground.SuspendLayout();
         ((ISupportInitialize)numericGraphSize).BeginInit();
         listInfo.SuspendLayout();
-        vanillaMenuSplitter.Panel1.SuspendLayout();
-        vanillaMenuSplitter.Panel2.SuspendLayout();
-        vanillaMenuSplitter.SuspendLayout();
+        detailsSplitter.Panel1.SuspendLayout();
+        detailsSplitter.Panel2.SuspendLayout();
+        detailsSplitter.SuspendLayout();
         comparePanel.SuspendLayout();
         compareHeaderPanel.SuspendLayout();
         mainMenu.SuspendLayout();
@@ -1977,7 +1975,7 @@ public sealed class MainForm : Form
         //
         // toolStripContainer
         //
-        toolStripContainer.ContentPanel.Controls.Add(headerBrokerSplitter);
+        toolStripContainer.ContentPanel.Controls.Add(mainSplitter);
         toolStripContainer.ContentPanel.Margin = new Padding(3, 4, 3, 4);
         toolStripContainer.ContentPanel.Size = new Size(795, 649);
         toolStripContainer.Dock = DockStyle.Fill;
@@ -1990,21 +1988,21 @@ public sealed class MainForm : Form
         toolStripContainer.TopToolStripPanel.Controls.Add(mainMenu);
         toolStripContainer.TopToolStripPanel.Controls.Add(mainToolStrip);
         //
-        // headerBrokerSplitter
+        // mainSplitter
         //
-        headerBrokerSplitter.BorderStyle = BorderStyle.Fixed3D;
-        headerBrokerSplitter.Dock = DockStyle.Fill;
-        headerBrokerSplitter.Location = new Point(0, 0);
-        headerBrokerSplitter.Margin = new Padding(3, 4, 3, 4);
-        headerBrokerSplitter.Name = StringTable.GetString(613449406);
-        headerBrokerSplitter.Orientation = Orientation.Horizontal;
-        headerBrokerSplitter.Panel1.Controls.Add(tabControl);
-        headerBrokerSplitter.Panel2.Controls.Add(vanillaMenuSplitter);
-        headerBrokerSplitter.Size = new Size(795, 649);
-        headerBrokerSplitter.SplitterDistance = 450;
-        headerBrokerSplitter.SplitterWidth = 5;
-        headerBrokerSplitter.TabIndex = 1;
-        headerBrokerSplitter.SplitterMoved += headerBrokerSplitter_SplitterMoved;
+        mainSplitter.BorderStyle = BorderStyle.Fixed3D;
+        mainSplitter.Dock = DockStyle.Fill;
+        mainSplitter.Location = new Point(0, 0);
+        mainSplitter.Margin = new Padding(3, 4, 3, 4);
+        mainSplitter.Name = StringTable.GetString(613449406);
+        mainSplitter.Orientation = Orientation.Horizontal;
+        mainSplitter.Panel1.Controls.Add(tabControl);
+        mainSplitter.Panel2.Controls.Add(detailsSplitter);
+        mainSplitter.Size = new Size(795, 649);
+        mainSplitter.SplitterDistance = 450;
+        mainSplitter.SplitterWidth = 5;
+        mainSplitter.TabIndex = 1;
+        mainSplitter.SplitterMoved += mainSplitter_SplitterMoved;
         //
         // tabControl
         //
@@ -2559,25 +2557,25 @@ public sealed class MainForm : Form
         tabImages.Images.SetKeyName(2, StringTable.GetString(613447984));
         tabImages.Images.SetKeyName(3, StringTable.GetString(613447973));
         //
-        // vanillaMenuSplitter
+        // detailsSplitter
         //
-        vanillaMenuSplitter.BorderStyle = BorderStyle.Fixed3D;
-        vanillaMenuSplitter.Dock = DockStyle.Fill;
-        vanillaMenuSplitter.Location = new Point(0, 0);
-        vanillaMenuSplitter.Margin = new Padding(3, 4, 3, 4);
-        vanillaMenuSplitter.Name = StringTable.GetString(613447950);
-        vanillaMenuSplitter.Panel1.Controls.Add(statusLabel);
-        vanillaMenuSplitter.Panel1.Controls.Add(detailBox);
-        vanillaMenuSplitter.Panel1.Controls.Add(detailsHeaderLabel);
-        vanillaMenuSplitter.Panel2.Controls.Add(comparePanel);
-        vanillaMenuSplitter.Panel2.Controls.Add(progressMeter);
-        vanillaMenuSplitter.Panel2.Controls.Add(compareHeaderPanel);
-        vanillaMenuSplitter.Panel2MinSize = 100;
-        vanillaMenuSplitter.Size = new Size(795, 194);
-        vanillaMenuSplitter.SplitterDistance = 377;
-        vanillaMenuSplitter.SplitterWidth = 5;
-        vanillaMenuSplitter.TabIndex = 1;
-        vanillaMenuSplitter.SplitterMoved += vanillaMenuSplitter_SplitterMoved;
+        detailsSplitter.BorderStyle = BorderStyle.Fixed3D;
+        detailsSplitter.Dock = DockStyle.Fill;
+        detailsSplitter.Location = new Point(0, 0);
+        detailsSplitter.Margin = new Padding(3, 4, 3, 4);
+        detailsSplitter.Name = StringTable.GetString(613447950);
+        detailsSplitter.Panel1.Controls.Add(statusLabel);
+        detailsSplitter.Panel1.Controls.Add(detailBox);
+        detailsSplitter.Panel1.Controls.Add(detailsHeaderLabel);
+        detailsSplitter.Panel2.Controls.Add(comparePanel);
+        detailsSplitter.Panel2.Controls.Add(progressMeter);
+        detailsSplitter.Panel2.Controls.Add(compareHeaderPanel);
+        detailsSplitter.Panel2MinSize = 100;
+        detailsSplitter.Size = new Size(795, 194);
+        detailsSplitter.SplitterDistance = 377;
+        detailsSplitter.SplitterWidth = 5;
+        detailsSplitter.TabIndex = 1;
+        detailsSplitter.SplitterMoved += detailsSplitter_SplitterMoved;
         //
         // statusLabel
         //
@@ -2627,7 +2625,7 @@ public sealed class MainForm : Form
         comparePanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         comparePanel.Controls.Add(compareExportButton);
         comparePanel.Controls.Add(compareRemoveButton);
-        comparePanel.Controls.Add(listViewEdit);
+        comparePanel.Controls.Add(listViewCompare);
         comparePanel.Location = new Point(0, 30);
         comparePanel.Margin = new Padding(3, 4, 3, 4);
         comparePanel.Name = StringTable.GetString(613440516);
@@ -2679,38 +2677,38 @@ public sealed class MainForm : Form
         compareRemoveButton.UseVisualStyleBackColor = true;
         compareRemoveButton.Click += compareRemove_Click;
         //
-        // listViewEdit
+        // listViewCompare
         //
-        listViewEdit.AllowDrop = true;
-        listViewEdit.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        listViewEdit.BackColor = Color.FromArgb(230, 232, 183);
-        listViewEdit.BorderStyle = BorderStyle.FixedSingle;
-        listViewEdit.Columns.AddRange(new ColumnHeader[] { comparePostalCodeColumn, compareRegionColumn, compareStreetColumn });
-        listViewEdit.ContextMenuStrip = compareContextMenu;
-        listViewEdit.Font = new Font(StringTable.GetString(613441213), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-        listViewEdit.ForeColor = Color.Black;
-        listViewEdit.FullRowSelect = true;
-        listViewEdit.SetLabelText(StringTable.GetString(613448974));
+        listViewCompare.AllowDrop = true;
+        listViewCompare.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+        listViewCompare.BackColor = Color.FromArgb(230, 232, 183);
+        listViewCompare.BorderStyle = BorderStyle.FixedSingle;
+        listViewCompare.Columns.AddRange(new ColumnHeader[] { comparePostalCodeColumn, compareRegionColumn, compareStreetColumn });
+        listViewCompare.ContextMenuStrip = compareContextMenu;
+        listViewCompare.Font = new Font(StringTable.GetString(613441213), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+        listViewCompare.ForeColor = Color.Black;
+        listViewCompare.FullRowSelect = true;
+        listViewCompare.SetLabelText(StringTable.GetString(613448974));
         listViewGroup13.Header = StringTable.GetString(613433788);
         listViewGroup13.Name = StringTable.GetString(613448163);
         listViewGroup14.Header = StringTable.GetString(613433734);
         listViewGroup14.Name = StringTable.GetString(613448149);
-        listViewEdit.Groups.AddRange(new ListViewGroup[] { listViewGroup13, listViewGroup14 });
-        listViewEdit.SetToolbarShown(true);
-        listViewEdit.Location = new Point(5, 33);
-        listViewEdit.Margin = new Padding(3, 4, 3, 4);
-        listViewEdit.MultiSelect = false;
-        listViewEdit.Name = StringTable.GetString(613447224);
-        listViewEdit.SetShowLabel(true);
-        listViewEdit.ShowItemToolTips = true;
-        listViewEdit.Size = new Size(396, 55);
-        listViewEdit.Sorting = SortOrder.Ascending;
-        listViewEdit.TabIndex = 0;
-        listViewEdit.SetGroupIcon(ImageResources.GetBitmap22());
-        listViewEdit.UseCompatibleStateImageBehavior = false;
-        listViewEdit.View = View.Details;
-        listViewEdit.DragDrop += listViewEdit_DragDrop;
-        listViewEdit.DragEnter += listViewEdit_DragEnter;
+        listViewCompare.Groups.AddRange(new ListViewGroup[] { listViewGroup13, listViewGroup14 });
+        listViewCompare.SetToolbarShown(true);
+        listViewCompare.Location = new Point(5, 33);
+        listViewCompare.Margin = new Padding(3, 4, 3, 4);
+        listViewCompare.MultiSelect = false;
+        listViewCompare.Name = StringTable.GetString(613447224);
+        listViewCompare.SetShowLabel(true);
+        listViewCompare.ShowItemToolTips = true;
+        listViewCompare.Size = new Size(396, 55);
+        listViewCompare.Sorting = SortOrder.Ascending;
+        listViewCompare.TabIndex = 0;
+        listViewCompare.SetGroupIcon(ImageResources.GetBitmap22());
+        listViewCompare.UseCompatibleStateImageBehavior = false;
+        listViewCompare.View = View.Details;
+        listViewCompare.DragDrop += listViewCompare_DragDrop;
+        listViewCompare.DragEnter += listViewCompare_DragEnter;
         //
         // compare columns
         //
@@ -3677,9 +3675,9 @@ public sealed class MainForm : Form
         toolStripContainer.TopToolStripPanel.PerformLayout();
         toolStripContainer.ResumeLayout(false);
         toolStripContainer.PerformLayout();
-        headerBrokerSplitter.Panel1.ResumeLayout(false);
-        headerBrokerSplitter.Panel2.ResumeLayout(false);
-        headerBrokerSplitter.ResumeLayout(false);
+        mainSplitter.Panel1.ResumeLayout(false);
+        mainSplitter.Panel2.ResumeLayout(false);
+        mainSplitter.ResumeLayout(false);
         tabControl.ResumeLayout(false);
         recordsContextMenu.ResumeLayout(false);
         recordsTabPage.ResumeLayout(false);
@@ -3693,9 +3691,9 @@ public sealed class MainForm : Form
         ((ISupportInitialize)numericGraphSize).EndInit();
         listInfo.ResumeLayout(false);
         listInfo.PerformLayout();
-        vanillaMenuSplitter.Panel1.ResumeLayout(false);
-        vanillaMenuSplitter.Panel2.ResumeLayout(false);
-        vanillaMenuSplitter.ResumeLayout(false);
+        detailsSplitter.Panel1.ResumeLayout(false);
+        detailsSplitter.Panel2.ResumeLayout(false);
+        detailsSplitter.ResumeLayout(false);
         comparePanel.ResumeLayout(false);
         comparePanel.PerformLayout();
         compareHeaderPanel.ResumeLayout(false);
@@ -3716,16 +3714,16 @@ public sealed class MainForm : Form
     private ContextMenuStrip compareContextMenu;
     private ToolStripMenuItem compareRemoveMenuItem;
     private ToolStripMenuItem compareExportMenuItem;
-    private SplitContainer vanillaMenuSplitter;
+    private SplitContainer detailsSplitter;
     private Label detailsHeaderLabel;
     private Panel comparePanel;
-    private GroupedListView listViewEdit;
+    private GroupedListView listViewCompare;
     private ColumnHeader compareRegionColumn;
     private ColumnHeader compareStreetColumn;
     private Panel compareHeaderPanel;
     private Label compareHeaderLabel;
     private ToolStripContainer toolStripContainer;
-    private SplitContainer headerBrokerSplitter;
+    private SplitContainer mainSplitter;
     private TabControl tabControl;
     private TabPage recordsTabPage;
     private GroupedListView listViewSeries;
