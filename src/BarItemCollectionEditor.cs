@@ -23,7 +23,6 @@ public sealed class BarItemCollectionEditor : System.ComponentModel.Design.Colle
 	protected override object CreateInstance(Type itemType)
 	{
 		// Items added in the designer start with a zero value and placeholder text.
-		BarItem myust = new BarItem("New Item", 0.0f, "New Item");
-		return myust;
+		return new BarItem("New Item", 0.0f, "New Item");
 	}
 }

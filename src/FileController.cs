@@ -1,6 +1,9 @@
 using System;
 using System.Windows.Forms;
 
+/// <summary>
+/// Holds the current document and its file path and drives the open and save dialogs.
+/// </summary>
 public sealed class FileController
 {
 	private EntryDocument document;
@@ -41,12 +44,9 @@ public sealed class FileController
 		return str;
 	}
 	
-	/// <summary>
-	/// Holds the current document and its file path and drives the open and save dialogs.
-	/// </summary>
-	public int FindInDocument(string path, string tabname)
+	public int FindInDocument(string shortRegion, string street)
 	{
-		return GetDocument().FindIndex(path, tabname);
+		return GetDocument().FindIndex(shortRegion, street);
 	}
 
 	public bool PromptOpenFile()

@@ -3,14 +3,11 @@ using System.Windows.Forms;
 using System.Collections;
 
 /// <summary>
-/// This class is an implementation of the 'IComparer' interface.
+/// Sorts list items by the current key column, honouring the list's ascending or descending
+/// order.
 /// </summary>
 public sealed class ListViewSorter : IComparer
 {
-    /// <summary>
-    /// Sorts list items by the current key column, honouring the list's ascending or descending
-    /// order.
-    /// </summary>
     private GroupedListView listView;
     private int keyColumn;
 

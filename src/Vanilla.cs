@@ -277,8 +277,7 @@ public sealed class EntryDocument {
         using (System.IO.FileStream fileStream = System.IO.File.Open(path, System.IO.FileMode.Open)) {
             System.IO.Stream stream = null;
             try {
-                System.IO.Compression.GZipStream gZipStream;
-                stream = (gZipStream = new System.IO.Compression.GZipStream(fileStream, System.IO.Compression.CompressionMode.Decompress));
+                stream = new System.IO.Compression.GZipStream(fileStream, System.IO.Compression.CompressionMode.Decompress);
                 System.Collections.Generic.List<byte> list = new System.Collections.Generic.List<byte>();
                 int value = 0;
                 while (value >= 0) {
@@ -299,7 +298,7 @@ public sealed class EntryDocument {
                 tempStream.Close();
             } finally {
                 if (stream != null) {
-                    ((System.IDisposable)stream).Dispose();
+                    stream.Dispose();
                 }
             }
         }
@@ -309,7 +308,7 @@ public sealed class EntryDocument {
                 // refused.
                 string header = binaryReader.ReadString();
                 if (header != StringTable.GetString(613444076)) {
-                    _ = System.Windows.Forms.MessageBox.Show(StringTable.GetString(613444041), StringTable.GetString(613443105), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    System.Windows.Forms.MessageBox.Show(StringTable.GetString(613444041), StringTable.GetString(613443105), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     binaryReader.Close();
                     System.IO.File.Delete(tempPath);
                     return false;
@@ -369,18 +368,18 @@ public sealed class EntryDocument {
             // insert. The sorter is restored once all rows are in.
             listView.Sorting = System.Windows.Forms.SortOrder.None;
             listView.ListViewItemSorter = null;
-            foreach (ValueRecord current2 in GetItems()) {
+            foreach (ValueRecord current in GetItems()) {
                 mainForm.AdvanceProgress();
-                current2.SetShortRegion(Truncate(current2.GetRegion(), Vanilla.Properties.Settings.Default.Default_Name_Length));
-                current2.SetShortDescription(Truncate(current2.GetDescription(), Vanilla.Properties.Settings.Default.Default_Desc_Length));
+                current.SetShortRegion(Truncate(current.GetRegion(), Vanilla.Properties.Settings.Default.Default_Name_Length));
+                current.SetShortDescription(Truncate(current.GetDescription(), Vanilla.Properties.Settings.Default.Default_Desc_Length));
                 listView.Items.Add(new System.Windows.Forms.ListViewItem(new string[] {
-                    current2.GetPostalCode(),
-                    current2.GetShortRegion(),
-                    current2.GetShortDescription(),
-                    current2.GetCity(),
-                    current2.GetLevel().ToString(),
-                    current2.GetNickname(),
-                    current2.GetStreet()
+                    current.GetPostalCode(),
+                    current.GetShortRegion(),
+                    current.GetShortDescription(),
+                    current.GetCity(),
+                    current.GetLevel().ToString(),
+                    current.GetNickname(),
+                    current.GetStreet()
                 }));
             }
             listView.Sorting = System.Windows.Forms.SortOrder.Ascending;
@@ -425,7 +424,7 @@ public sealed class EntryDocument {
         // size.
         using (System.IO.FileStream sourceStream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read)) {
             byte[] array = new byte[sourceStream.Length];
-            _ = sourceStream.Read(array, 0, array.Length);
+            sourceStream.Read(array, 0, array.Length);
             using (System.IO.FileStream targetStream = new System.IO.FileStream(path + StringTable.GetString(613443157), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write)) {
                 using (System.IO.Compression.GZipStream gZipStream = new System.IO.Compression.GZipStream(targetStream, System.IO.Compression.CompressionMode.Compress, true)) {
                     gZipStream.Write(array, 0, array.Length);
