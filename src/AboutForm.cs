@@ -134,7 +134,7 @@ public sealed class AboutForm : Form
 		// The text is plain rich text, so the markup in the string is shown literally rather than
 		// rendered.
 		this.legalText.Text = "Vanilla ";
-		this.legalText.Text += System.Windows.Forms.Application.ProductVersion.ToString();
+		this.legalText.Text += System.Windows.Forms.Application.ProductVersion;
 		this.legalText.Text += " is licensed for personal use. <b>Sample Vendor Ltd. reserves the right to revoke your license for violations of the TOS.</b>\r\n\r\nPlease visit: \r\n<a href=\"http://www.vendor.example\">http://www.vendor.example</a>\r\n\r\nto upgrade to the <b>Pro</b> version.";
 		this.statusLabel.Text = MainForm.GetCurrentFilePath();
 	}
