@@ -19,7 +19,7 @@ public sealed class ValueRecord
 	/// </summary>
 	public static string[] GetFieldNames()
 	{
-		return new string[] { "Postal code", "Region", "First name", "City", "Level", "Nickname", "Street" };
+		return new string[] { "Postal code", "Region", "Description", "City", "Level", "Nickname", "Street" };
 	}
 	
 	/// <summary>
